@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace SyleNo.Common.Common.Enums
+{
+    public enum ApproachType
+    {
+        [Description("ILS")]
+        ILS = 1
+    }
+}

@@ -1,0 +1,5 @@
+namespace SyleNo.Common.Model
+{
+    public class MenuEntity : MenuBaseEntity
+    { }
+}

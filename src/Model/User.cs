@@ -1,0 +1,15 @@
+using System.ComponentModel;
+using SyleNo.Common.Common;
+using SyleNo.Common.Common.Helper;
+using SyleNo.Common.DataBase;
+
+namespace SyleNo.Common.Model
+{
+    /// <summary>
+    /// 用户Dao
+    /// </summary>
+    [DescriptionAttribute("用户信息")]
+    public class User
+    {
+    }
+}
