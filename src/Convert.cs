@@ -376,6 +376,16 @@ namespace SyleNo.Common
             }
         }
 
+        public static byte[] FromBase64String(string data)
+        {
+            return System.Convert.FromBase64String(data);
+        }
+
+        public static string ToBase64String(byte[] data)
+        {
+            return System.Convert.ToBase64String(data);
+        }
+
         public static int BytesToInt(byte[] data)
         {
             if (data.Length < 4)

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using SyleNo.Common.Common;
 using SyleNo.Common.Common.Helper;
-using SyleNo.Common.DataBase;
 
 namespace SyleNo.Common.Model
 {
