@@ -82,7 +82,12 @@ namespace SyleNo.Common.Excel
                 return null;
             }
             DataTable table = dataset.Tables[tableIndex];
-            return new List<T>();
+            List<T> list = new List<T>();
+            foreach (DataRow row in table.Rows)
+            {
+                list.Add(Convert.D2E<T>(row));
+            }
+            return list;
         }
         #endregion
 
@@ -111,6 +116,13 @@ namespace SyleNo.Common.Excel
         private StringBuilder GetHeaderBuilder(PropertyInfo[] propertyInfos)
         {
             StringBuilder sb = new StringBuilder();
+            foreach (var info in propertyInfos)
+            {
+                var aField = info.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
+                sb.Append(aField != null ? aField.Description : info.Name);
+                sb.Append("\t");
+            }
+            sb.Append("\n");
             return sb;
         }
         /// <summary>
@@ -500,6 +512,7 @@ namespace SyleNo.Common.Excel
                     header.Height = 400;
                     //设置表头标题
                     PropertyInfo[] infos = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+                    List<PropertyInfo> columns = new List<PropertyInfo>();
                     int colNum = 0;
                     foreach (var info in infos)
                     {
@@ -510,7 +523,38 @@ namespace SyleNo.Common.Excel
                             var headerCell = header.CreateCell(colNum);
                             headerCell.CellStyle = Getcellstyle(workBook, "head", info.PropertyType);
                             headerCell.SetCellValue(text);
+                            columns.Add(info);
                             colNum++;
+                        }
+                    }
+
+                    //写入数据,数值和日期按其类型写入,使列的格式生效
+                    for (int j = 0; j < columns.Count; j++)
+                    {
+                        ICellStyle style = Getcellstyle(workBook, "", columns[j].PropertyType);
+                        for (int i = 0; data != null && i < data.Rows.Count; i++)
+                        {
+                            ICell cell = (header.Sheet.GetRow(i + 1) ?? header.Sheet.CreateRow(i + 1)).CreateCell(j);
+                            cell.CellStyle = style;
+                            object value = data.Rows[i][columns[j].Name];
+                            if (value == DBNull.Value || string.IsNullOrEmpty(value.ToString()))
+                            {
+                                continue;
+                            }
+                            switch (columns[j].PropertyType.Name)
+                            {
+                                case "Double":
+                                case "Int32":
+                                case "Int64":
+                                    cell.SetCellValue(Convert.ToDouble(value));
+                                    break;
+                                case "DateTime":
+                                    cell.SetCellValue(Convert.ToDateTime(value));
+                                    break;
+                                default:
+                                    cell.SetCellValue(value.ToString());
+                                    break;
+                            }
                         }
                     }
 

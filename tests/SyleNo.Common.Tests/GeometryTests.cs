@@ -101,6 +101,19 @@ namespace SyleNo.Common.Tests
         }
 
         [Fact]
+        public void Compare3DToOrdersByXThenYThenZ()
+        {
+            Coordinate a = new Coordinate(1, 2, 3);
+
+            Assert.Equal(0, a.Compare3DTo(new Coordinate(1, 2, 3.000000001)));
+            Assert.Equal(a.Compare2DTo(new Coordinate(2, 0, 0)), a.Compare3DTo(new Coordinate(2, 0, 0)));
+            Assert.Equal(1, a.Compare3DTo(new Coordinate(2, 0, 0)));
+            Assert.Equal(-1, a.Compare3DTo(new Coordinate(1, 1, 9)));
+            Assert.Equal(1, a.Compare3DTo(new Coordinate(1, 2, 4)));
+            Assert.Equal(-1, a.Compare3DTo(new Coordinate(1, 2, 2)));
+        }
+
+        [Fact]
         public void UnitRatiosConvert()
         {
             Assert.Equal(2500f, UnitConvertHelper.UnitConventToM(UnitDistanceType.Km, 2.5f));

@@ -77,8 +77,8 @@ namespace SyleNo.Common.Common.Helper
         }
         public static string RelativePath(string absolutePath, string relativeTo)
         {
-            string[] absoluteDirectories = absolutePath.Split('\\');
-            string[] relativeDirectories = relativeTo.Split('\\');
+            string[] absoluteDirectories = absolutePath.Split('\\', '/');
+            string[] relativeDirectories = relativeTo.Split('\\', '/');
 
             //Get the shortest of the two paths 
             int length = absoluteDirectories.Length < relativeDirectories.Length ? absoluteDirectories.Length : relativeDirectories.Length;

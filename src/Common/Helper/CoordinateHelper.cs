@@ -102,7 +102,16 @@ namespace SyleNo.Common.Common.Helper
         }
         public static int Compare3DCoordinate(Coordinate c1, Coordinate c2, double zero = 0.00000001d)
         {
-            throw new Exception("未实现");
+            int result = CoordinateHelper.CompareDouble(c1.X, c2.X, zero);
+            if (result == 0)
+            {
+                result = CoordinateHelper.CompareDouble(c1.Y, c2.Y, zero);
+            }
+            if (result == 0)
+            {
+                result = CoordinateHelper.CompareDouble(c1.Z, c2.Z, zero);
+            }
+            return result;
         }
         public static double Distance2D(Coordinate c1, Coordinate c2)
         {
