@@ -16,6 +16,7 @@ namespace SyleNo.Common.Tests
     /// <summary>
     /// Excel导入导出;文件对话框在Xvfb下由xdotool回答(FileDialogAnswer)
     /// </summary>
+    [Collection("Desktop")]
     public class ExcelTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "syleno-excel-" + Guid.NewGuid().ToString("N"));

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace SyleNo.Common.Tests
 {
+    [Collection("Desktop")]
     public class ThreadHelperTests
     {
         [Fact]
