@@ -4,6 +4,7 @@ using Xunit;
 
 namespace SyleNo.Common.Tests
 {
+    [Collection("Desktop")]
     public class ColorHelperTests
     {
         [Fact]
@@ -19,6 +20,15 @@ namespace SyleNo.Common.Tests
             Assert.Equal(argb, ColorHelper.StringToColor("#123456").ToArgb());
             Assert.Equal(argb, ColorHelper.IntToColor(0x00123456).ToArgb());
             Assert.Equal(0x80123456, (uint)ColorHelper.ColorToInt(color, 0.5f));
+        }
+
+        [Fact]
+        public void TheColourDialogGivesTheChosenColourOrRed()
+        {
+            FileDialogAnswer.Start("Color", "");
+            Assert.Equal("Black", ColorHelper.GetColor(null));
+            FileDialogAnswer.Start("Color", null);
+            Assert.Equal("#FF0000", ColorHelper.GetColor(null));
         }
 
         [Fact]

@@ -3,7 +3,7 @@ using System.Diagnostics;
 namespace SyleNo.Common.Tests
 {
     /// <summary>
-    /// 在Xvfb下用xdotool回答文件对话框:等标题为title的对话框出现,输入文件路径并回车;path为null时按Escape取消。
+    /// 在Xvfb下用xdotool回答对话框:等标题为title的对话框出现,输入文件路径(可为空)并回车;path为null时按Escape取消。
     /// 上一个对话框关闭后可能仍短暂可见,所以先等它消失,再把输入焦点给新出现的对话框并回答。
     /// 显示窗口的测试都在Desktop集合中依次运行
     /// </summary>
