@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using SyleNo.Common.Common.Helper;
 using SyleNo.Common.Model.NvaTree;
 using Xunit;
@@ -39,7 +40,7 @@ namespace SyleNo.Common.Tests
         }
 
         [Fact]
-        public void AChangedMapCacheReadsBackTheSame()
+        public async Task AChangedMapCacheReadsBackTheSame()
         {
             SystemMapInfoConfig mapInfo = SystemConfig.Instance.SystemMapInfoConfig;
             MapInfoCache cache = mapInfo.FindCache(mapInfo, 7, 2);
@@ -52,22 +53,22 @@ namespace SyleNo.Common.Tests
             SystemConfig.Instance.SaveConfigInfo(SystemConfig.SystemConfigEnum.MapCacheInfo);
             SystemConfig.Instance.RefreshConfig();
 
-            SystemMapInfoConfig saved = SystemConfig.GetJsonAnsyc<SystemMapInfoConfig>("MapCacheInfo").Result;
+            SystemMapInfoConfig saved = await SystemConfig.GetJsonAnsyc<SystemMapInfoConfig>("MapCacheInfo");
             MapInfoCacheDetail read = saved.MapInfoCaches.Single(s => s.Id == 7 && s.Type == 2).Detail.Single(s => s.Type == 3);
             Assert.Equal(2.5, read.Scale);
             Assert.Equal(30.2, read.Center.Y);
         }
 
         [Fact]
-        public void JsonIsReadAsynchronously()
+        public async Task JsonIsReadAsynchronously()
         {
-            Assert.Contains("stand/get", SystemConfig.GetJsonAnsyc("ServerApiName").Result);
+            Assert.Contains("stand/get", await SystemConfig.GetJsonAnsyc("ServerApiName"));
 
-            NvaTreeNodeClass nav = SystemConfig.GetJsonAnsyc<NvaTreeNodeClass>("NvaTreeNodes").Result;
+            NvaTreeNodeClass nav = await SystemConfig.GetJsonAnsyc<NvaTreeNodeClass>("NvaTreeNodes");
             Assert.Equal("FrmStand", nav.NvaList[0].Childs[0].FrmName);
             Assert.IsType<NvaTreeConfigs>(nav.NvaList[0].Childs[0]);
 
-            Assert.ThrowsAny<Exception>(() => SystemConfig.GetJsonAnsyc("NoSuchFile").Result);
+            await Assert.ThrowsAnyAsync<Exception>(() => SystemConfig.GetJsonAnsyc("NoSuchFile"));
         }
 
         [Fact]
