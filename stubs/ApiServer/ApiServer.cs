@@ -9,10 +9,10 @@
  *   POST <resource>/save    one record or an array of records: each replaces the stored record
  *                           whose first field has the same value, or is added; dataInfo is what
  *                           was posted
- *   POST <resource>/delete  {"datas":[keys]} (a record matches a key when one of its field values
- *                           equals it) or {"Field":value}: removes the matches; dataInfo is null
- *   POST upload             multipart/form-data, or the file's bytes alone with its name in the
- *                           query (upload?name=...): keeps the file under its file name
+ *   POST <resource>/delete  {"datas":[keys]} (a record matches a key when its first field, the
+ *                           one a save identifies it by, equals it) or {"Field":value}: removes
+ *                           the matches; dataInfo is null
+ *   POST upload             multipart/form-data: keeps the file under its file name
  *   GET  download/<name>    the file's bytes with Content-Disposition: attachment;
  *                           filename=<url-encoded name>; a JSON error when there is no such file
  * Every JSON reply is {"returnCode":...,"message":...,"dataInfo":...}: 1000 on success, 1004 with
@@ -123,7 +123,7 @@ namespace SyleNo.Common.Stubs
                         return data;
                     case "delete":
                         JArray keys = data["datas"] as JArray;
-                        list.RemoveAll(r => keys == null ? Matches(r, (JObject)data) : keys.Any(k => r.Properties().Any(p => Text(p.Value) == Text(k))));
+                        list.RemoveAll(r => keys == null ? Matches(r, (JObject)data) : keys.Any(k => Text(r.Properties().First().Value) == Text(k)));
                         return null;
                     default:
                         throw new NotSupportedException("不支持的操作: " + action);
@@ -143,21 +143,20 @@ namespace SyleNo.Common.Stubs
 
         private static string Upload(HttpListenerRequest request, byte[] body)
         {
-            string name = request.QueryString["name"];
-            byte[] content = body;
             string contentType = request.ContentType ?? "";
-            if (contentType.StartsWith("multipart/form-data"))
+            if (!contentType.StartsWith("multipart/form-data"))
             {
-                // ISO-8859-1 maps each byte to one char, so indexes in the text are indexes in the body.
-                Encoding latin1 = Encoding.GetEncoding("ISO-8859-1");
-                string text = latin1.GetString(body);
-                string boundary = "--" + contentType.Substring(contentType.IndexOf("boundary=") + "boundary=".Length).Trim('"');
-                int nameAt = text.IndexOf("filename=\"") + "filename=\"".Length;
-                name = Encoding.UTF8.GetString(latin1.GetBytes(text.Substring(nameAt, text.IndexOf('"', nameAt) - nameAt)));
-                int start = text.IndexOf("\r\n\r\n", nameAt) + 4;
-                content = new byte[text.IndexOf("\r\n" + boundary, start) - start];
-                Buffer.BlockCopy(body, start, content, 0, content.Length);
+                throw new InvalidDataException("上传须为 multipart/form-data");
             }
+            // ISO-8859-1 maps each byte to one char, so indexes in the text are indexes in the body.
+            Encoding latin1 = Encoding.GetEncoding("ISO-8859-1");
+            string text = latin1.GetString(body);
+            string boundary = "--" + contentType.Substring(contentType.IndexOf("boundary=") + "boundary=".Length).Trim('"');
+            int nameAt = text.IndexOf("filename=\"") + "filename=\"".Length;
+            string name = Encoding.UTF8.GetString(latin1.GetBytes(text.Substring(nameAt, text.IndexOf('"', nameAt) - nameAt)));
+            int start = text.IndexOf("\r\n\r\n", nameAt) + 4;
+            byte[] content = new byte[text.IndexOf("\r\n" + boundary, start) - start];
+            Buffer.BlockCopy(body, start, content, 0, content.Length);
             if (string.IsNullOrEmpty(name))
             {
                 throw new InvalidDataException("没有上传文件名");

@@ -66,7 +66,7 @@ namespace SyleNo.Common.Tests
         public void EachUploadFormKeepsTheFile()
         {
             string posted = NewFile("posted.bin", 3000);
-            Assert.True(FileHelper.UpLoadPostFile(posted, null, url + "upload?name=posted.bin", out string msg), msg);
+            Assert.True(FileHelper.UpLoadPostFile(posted, null, url + "upload", out string msg), msg);
             Assert.Equal("上传成功", msg);
 
             string streamed = NewFile("streamed.bin", 20000);
@@ -82,7 +82,7 @@ namespace SyleNo.Common.Tests
         }
 
         [Fact]
-        public void MissingAndOversizedFilesAreRefused()
+        public void MissingOversizedAndUnservedUploadsAreRefused()
         {
             string missing = Path.Combine(dir, "missing.bin");
             Assert.False(FileHelper.UpLoadFile(missing, 1, url + "upload", out string msg));
@@ -97,6 +97,10 @@ namespace SyleNo.Common.Tests
             Assert.Equal("文件不允许超过0M", msg);
             Assert.False(FileHelper.UpLoadPostFile(large, 0, url + "upload", out msg));
             Assert.Equal("文件不允许超过0M", msg);
+
+            Assert.False(FileHelper.UpLoadFile(large, null, url + "nowhere", out msg));
+            Assert.Equal("不支持的请求: POST nowhere", msg);
+            Assert.False(FileHelper.UpLoadPostFile(large, null, url + "nowhere", out msg));
         }
 
         [Fact]

@@ -161,8 +161,8 @@ namespace SyleNo.Common.Tests
             Assert.True(HttpSaveDataHelper.SaveData<Stand>("Stand", JsonConvert.SerializeObject(stands[1])).ResultFlg);
             Assert.True(HttpSaveDataHelper.SaveDataList<Stand>("Stand", JsonConvert.SerializeObject(new[] { stands[2] })).ResultFlg);
             Assert.True(HttpSaveDataHelper.RestoreData<Stand>("Stand", JsonConvert.SerializeObject(new[] { stands[3] })).ResultFlg);
-            // 这个重载把应答读成IBaseDal,带记录的应答读不成接口,所以只看服务是否保存了记录
-            HttpSaveDataHelper.SaveDataList("Stand", JsonConvert.SerializeObject(new[] { stands[4] }), out string msg);
+            Assert.True(HttpSaveDataHelper.SaveDataList("Stand", JsonConvert.SerializeObject(new[] { stands[4] }), out string msg), msg);
+            Assert.Equal("操作成功", msg);
             Assert.True(stands[5].SaveData(stands[5]).ResultFlg);
             BaseResultEnt list = stands[6].SaveList(new[] { stands[6] });
             Assert.True(list.ResultFlg);
@@ -206,6 +206,12 @@ namespace SyleNo.Common.Tests
             {
                 Assert.Null(Read(stand.Id));
             }
+
+            // 编号1与每条记录的State(1)相同,只删除编号为1的记录
+            Stand[] three = { new Stand { Id = 1, Name = "一号" }, NewStand("二号"), NewStand("三号") };
+            Assert.True(HttpSaveDataHelper.SaveList(three).ResultFlg);
+            Assert.True(HttpDeleteHelper.DeleteList(new List<IBaseDal> { three[0] }).ResultFlg);
+            Assert.Equal(new[] { null, "二号", "三号" }, three.Select(s => Read(s.Id)?.Name));
         }
 
         [Fact]
@@ -222,7 +228,9 @@ namespace SyleNo.Common.Tests
         public void ANavigationNodeReadsSavesAndDeletesThroughTheService()
         {
             StandNode node = new StandNode { Name = ServiceFixture.NewId().ToString(), Text = "机位节点", Order = ServiceFixture.NewId(), FrmName = "FrmStand" };
-            StandNode second = new StandNode { Name = ServiceFixture.NewId().ToString(), Text = "第二个", Order = ServiceFixture.NewId() };
+            // 服务的替代按第一个字段(Order)识别记录,DeleteList按Key(Name)删除,所以两者取同一个编号
+            int secondId = ServiceFixture.NewId();
+            StandNode second = new StandNode { Name = secondId.ToString(), Text = "第二个", Order = secondId };
             IBaseDal dal = node;
 
             Assert.True(dal.Verify(out string msg));

@@ -263,7 +263,7 @@ namespace SyleNo.Common.Common.Helper
         {
             var serverfileName = $"{Path.GetDirectoryName(fileName)}\\{DateTime.Now.ToString("yyMMddhhmmss")}{Path.GetExtension(fileName)}";
             msg = "";
-            bool flag = true;
+            bool flag = false;
             try
             {
                 if (!IsExistFile(fileName))
@@ -314,7 +314,7 @@ namespace SyleNo.Common.Common.Helper
         {
             var serverfileName = $"{Path.GetDirectoryName(fileName)}\\{DateTime.Now.ToString("yyMMddhhmmss")}{Path.GetExtension(fileName)}";
             msg = "";
-            bool flag = true;
+            bool flag = false;
             try
             {
                 if (!IsExistFile(fileName))
@@ -335,7 +335,7 @@ namespace SyleNo.Common.Common.Helper
                 WebClient client = new WebClient();
                 client.Credentials = CredentialCache.DefaultCredentials;
                 client.Headers.Add("Content-Type", "application/form-data");
-                byte[] result = client.UploadFile(new Uri(url), "Post", fileName);
+                byte[] result = client.UploadFile(new Uri(url), "POST", fileName);
                 JObject jo = JObject.Parse(Encoding.UTF8.GetString(result));
                 if (jo["returnCode"]?.ToString() == "1000")
                 {

@@ -192,7 +192,7 @@ namespace SyleNo.Common.Common.Helper
                     return result;
                 }
                 //保存数据
-                result = Http.HttpResponse<IBaseDal>.Update(url, where, out msg);
+                result = Http.HttpResponse<object>.Update(url, where, out msg);
             }
             catch (Exception e)
             {
