@@ -83,9 +83,20 @@ namespace SyleNo.Common.Excel
             }
             DataTable table = dataset.Tables[tableIndex];
             List<T> list = new List<T>();
+            PropertyInfo[] infos = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
             foreach (DataRow row in table.Rows)
             {
-                list.Add(Convert.D2E<T>(row));
+                T obj = Activator.CreateInstance<T>();
+                foreach (var info in infos)
+                {
+                    //列名为属性名,否则为其Description
+                    string column = table.Columns.Contains(info.Name) ? info.Name : info.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>()?.Description;
+                    if (info.CanWrite && column != null && table.Columns.Contains(column))
+                    {
+                        info.SetValue(obj, Convert.ConvertObject(row[column], info.PropertyType, true), null);
+                    }
+                }
+                list.Add(obj);
             }
             return list;
         }
@@ -250,7 +261,7 @@ namespace SyleNo.Common.Excel
                                     for (int j = 1; j <= hcol; j++)
                                     {
                                         //往sheet写数据
-                                        excel.Cells[rowIndex, j] = data.Rows[rowCurrent][j].ToString();
+                                        excel.Cells[rowIndex, j] = data.Rows[rowCurrent][j - 1].ToString();
                                     }
                                 }
                             }

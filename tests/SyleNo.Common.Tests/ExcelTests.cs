@@ -211,6 +211,14 @@ namespace SyleNo.Common.Tests
             Assert.Equal(new DateTime(2026, 5, 1, 8, 30, 0), first.GetCell(3).DateCellValue);
             Assert.Equal("NoChange", first.GetCell(4).StringCellValue);
             Assert.Equal(1002, sheet.GetRow(2).GetCell(0).NumericCellValue);
+
+            FileDialogAnswer.Start("Open", file);
+            DataSet set = new DataSet();
+            set.Tables.Add(service.Import(service.GetSheet(out string name, out msg).Single()));
+            IList<Stand> back = service.DataSetToList<Stand>(set, 0);
+            Assert.Equal(new[] { "1001A1001", "1002A1002" }, back.Select(s => s.Id + s.Name));
+            Assert.Equal(65.5, back[0].Length);
+            Assert.Equal(new DateTime(2026, 5, 1, 8, 30, 0), back[0].Opened);
         }
 
         [Fact]
