@@ -53,7 +53,7 @@ namespace SyleNo.Common
             PropertyInfo[] propertys = type.GetProperties();
             if (propertys != null && propertys.Count() > 0)
             {
-                foreach (var item in propertys)
+                foreach (var item in propertys.Where(p => p.Name == propertyName))
                 {
                     UnitAttribute att = GetUnitAtt(item, propertyName);
                     if (att!=null)

@@ -93,6 +93,12 @@ namespace SyleNo.Common.Tests
             Assert.Equal(0, quarter.X, 9);
             Assert.Equal(1, quarter.Y, 9);
 
+            Coordinate p1 = new Coordinate(110, 100);
+            Coordinate turned = CoordinateHelper.GetTransePoint(new Coordinate(100, 100), p1, 90);
+            Assert.Equal(new[] { 100.0, 110.0, 110.0, 100.0 }, new[] { turned.X, turned.Y, p1.X, p1.Y });
+            Coordinate same = CoordinateHelper.GetTransePoint(p1, new Coordinate(110, 100), 90);
+            Assert.Equal(new[] { 110.0, 100.0 }, new[] { same.X, same.Y });
+
             var arc = new System.Collections.Generic.List<System.Drawing.PointF>();
             Assert.True(CoordinateHelper.CalcArcPart(new System.Drawing.PointF(0, 0), new System.Drawing.PointF(1, 0), new System.Drawing.PointF(0, 1), 1, 1, 3, arc));
             Assert.Equal(Math.Sqrt(2) / 2, arc[1].X, 5);
@@ -126,6 +132,8 @@ namespace SyleNo.Common.Tests
             Assert.Equal(5, UnitAttribute.ConvertUnitValue(5, typeof(Runway), "Slope"));
             Assert.Equal(0, UnitAttribute.ConvertUnitValue(null, 2));
             Assert.Equal(0.3048, UnitAttribute.GetUnitAtt(typeof(Runway), "Length").DefaultConvertRatio);
+            Assert.Equal(0, UnitAttribute.GetUnitAtt(typeof(Runway), "Width").DefaultConvertRatio);
+            Assert.Null(UnitAttribute.GetUnitAtt(typeof(Runway), "Slope"));
         }
     }
 }

@@ -655,15 +655,14 @@ namespace SyleNo.Common.Common.Helper
         public static Coordinate GetTransePoint(Coordinate p0, Coordinate p1, double angle)
         {
             Coordinate result = new Coordinate();
-            p1.X -= p0.X;
-            p1.Y -= p0.Y;
+            p1 = new Coordinate(p1.X - p0.X, p1.Y - p0.Y);
             double num = 0.0;
             double num2 = 0.0;
-            double num3 = Math.Sqrt(((double)p0.X - (double)p1.X) * ((double)p0.X - (double)p1.X) + ((double)p0.Y - (double)p1.Y) * ((double)p0.Y - (double)p1.Y));
+            double num3 = Math.Sqrt((double)p1.X * (double)p1.X + (double)p1.Y * (double)p1.Y);
             Coordinate result2;
             if (p1.X == 0.0 && p1.Y == 0.0)
             {
-                result2 = p1;
+                result2 = new Coordinate(p0.X, p0.Y);
             }
             else
             {
