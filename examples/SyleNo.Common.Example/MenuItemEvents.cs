@@ -19,7 +19,7 @@ namespace SyleNo.Common.Example
         {
             BaseResultEnt result = HttpGetListHelper.GetDataList<Stand>();
             MainForm.Instance.Grid.DataSource = result.ResultFlg ? new BindingList<Stand>(result.ResultList.Cast<Stand>().ToList()) : null;
-            MainForm.Instance.Text = result.ResultFlg ? "机位: " + MainForm.Instance.Grid.RowCount : result.ResultMsg;
+            MainForm.Instance.Text = result.ResultFlg ? "机位: " + result.ResultList.Count() : result.ResultMsg;
         }
     }
 
