@@ -7,11 +7,11 @@
  *                           records whose fields equal every given one
  *   POST <resource>/get     the same condition: dataInfo is the first matching record, or null
  *   POST <resource>/save    one record or an array of records: each replaces the stored record
- *                           whose first field has the same value, or is added; dataInfo is what
- *                           was posted
- *   POST <resource>/delete  {"datas":[keys]} (a record matches a key when its first field, the
- *                           one a save identifies it by, equals it) or {"Field":value}: removes
- *                           the matches; dataInfo is null
+ *                           whose key field has the same value, or is added; dataInfo is what
+ *                           was posted. A record's key field is Id when it has one, else Name,
+ *                           else its first field
+ *   POST <resource>/delete  {"datas":[keys]} (a record matches a key when its key field equals
+ *                           it) or {"Field":value}: removes the matches; dataInfo is null
  *   POST upload             multipart/form-data: keeps the file under its file name
  *   GET  download/<name>    the file's bytes with Content-Disposition: attachment;
  *                           filename=<url-encoded name>; a JSON error when there is no such file
@@ -109,8 +109,7 @@ namespace SyleNo.Common.Stubs
                     case "save":
                         foreach (JObject record in data is JArray ? data.Children<JObject>().ToList() : new List<JObject> { (JObject)data })
                         {
-                            JProperty first = record.Properties().First();
-                            int index = list.FindIndex(r => r[first.Name] != null && Text(r[first.Name]) == Text(first.Value));
+                            int index = list.FindIndex(r => Text(Key(r)) == Text(Key(record)));
                             if (index >= 0)
                             {
                                 list[index] = record;
@@ -123,12 +122,20 @@ namespace SyleNo.Common.Stubs
                         return data;
                     case "delete":
                         JArray keys = data["datas"] as JArray;
-                        list.RemoveAll(r => keys == null ? Matches(r, (JObject)data) : keys.Any(k => Text(r.Properties().First().Value) == Text(k)));
+                        list.RemoveAll(r => keys == null ? Matches(r, (JObject)data) : keys.Any(k => Text(Key(r)) == Text(k)));
                         return null;
                     default:
                         throw new NotSupportedException("不支持的操作: " + action);
                 }
             }
+        }
+
+        /// <summary>
+        /// 记录的主键值: Id, 没有时Name, 再没有时第一个字段
+        /// </summary>
+        private static JToken Key(JObject record)
+        {
+            return record["Id"] ?? record["Name"] ?? record.Properties().First().Value;
         }
 
         private static bool Matches(JObject record, JObject condition)

@@ -228,9 +228,7 @@ namespace SyleNo.Common.Tests
         public void ANavigationNodeReadsSavesAndDeletesThroughTheService()
         {
             StandNode node = new StandNode { Name = ServiceFixture.NewId().ToString(), Text = "机位节点", Order = ServiceFixture.NewId(), FrmName = "FrmStand" };
-            // 服务的替代按第一个字段(Order)识别记录,DeleteList按Key(Name)删除,所以两者取同一个编号
-            int secondId = ServiceFixture.NewId();
-            StandNode second = new StandNode { Name = secondId.ToString(), Text = "第二个", Order = secondId };
+            StandNode second = new StandNode { Name = ServiceFixture.NewId().ToString(), Text = "第二个", Order = ServiceFixture.NewId() };
             IBaseDal dal = node;
 
             Assert.True(dal.Verify(out string msg));
