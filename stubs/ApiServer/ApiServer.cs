@@ -109,7 +109,8 @@ namespace SyleNo.Common.Stubs
                     case "save":
                         foreach (JObject record in data is JArray ? data.Children<JObject>().ToList() : new List<JObject> { (JObject)data })
                         {
-                            int index = list.FindIndex(r => Text(Key(r)) == Text(Key(record)));
+                            string key = Text(Key(record));
+                            int index = list.FindIndex(r => Text(Key(r)) == key);
                             if (index >= 0)
                             {
                                 list[index] = record;
