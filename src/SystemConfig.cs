@@ -170,6 +170,24 @@ namespace SyleNo.Common
                 case SystemConfigEnum.MapCacheInfo:
                     data = JsonHelper.ConvertToString(SystemMapInfoConfig);
                     break;
+                case SystemConfigEnum.ServerSetting:
+                    data = JsonHelper.ConvertToString(SystemServerInfo);
+                    break;
+                case SystemConfigEnum.ServerApiName:
+                    data = JsonHelper.ConvertToString(ServerApiNames);
+                    break;
+                case SystemConfigEnum.MenuItemJson:
+                    data = JsonHelper.ConvertToString(MenuLists);
+                    break;
+                case SystemConfigEnum.SystemFixListConfig:
+                    data = JsonHelper.ConvertToString(SystemFixListConfigData);
+                    break;
+                case SystemConfigEnum.UnitMapping:
+                    data = JsonHelper.ConvertToString(UnitMappingConfigs);
+                    break;
+                default:
+                    //没有在内存中保存的配置(如CountryInfos),不覆盖其文件
+                    return;
             }
             FileHelper.WriteJsonFile(json, data);
         }

@@ -61,7 +61,7 @@ namespace SyleNo.Common.Http
                             client.ResultFlg = true;
                             client.ResultMsg = httpResponse.Message;
                             break;
-                        default:
+                        case 1000:
                             client.ResultFlg = true;
                             break;
                     }

@@ -56,7 +56,7 @@ namespace SyleNo.Common.Model
                         defaultName = attribute.DeleteApiName;
                     }
 
-                    string par = "{\"" + attribute.PrimaryKey + "\":" + obj.Key + "}";
+                    string par = JsonHelper.ConvertKeyToString(attribute.PrimaryKey, obj.Key);
 
                     var res = HttpResponse<IBaseDal>.Delete(ApiNameHelper.GetDeleteApiName(defaultName), par, out string msg);
 
@@ -101,6 +101,11 @@ namespace SyleNo.Common.Model
                 if (objs?.Count > 0)
                 {
                     var types = GetType().GetCustomAttributes(typeof(ApiNameAttribute), true);
+                    if (types.Length == 0)
+                    {
+                        r.ResultMsg = "没有设置主键!";
+                        return r;
+                    }
 
                     List<string> keys = new List<string>();
                     foreach (IBaseDal baseDal in objs)
@@ -209,7 +214,7 @@ namespace SyleNo.Common.Model
                 string par = "{}";
                 if(!string.IsNullOrEmpty(attribute.PrimaryKey))
                 {
-                    par = "{\"" + attribute.PrimaryKey + "\":" + key + "}";
+                    par = JsonHelper.ConvertKeyToString(attribute.PrimaryKey, key);
                 }
                 return HttpResponse<T>.GetModel(url, par);
             }

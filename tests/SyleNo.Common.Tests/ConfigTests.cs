@@ -34,6 +34,9 @@ namespace SyleNo.Common.Tests
 
             config.ClearUnitMappingConfig();
             Assert.NotSame(mappings, config.UnitMappingConfigs);
+            config.SaveConfigInfo(SystemConfig.SystemConfigEnum.UnitMapping);
+            config.ClearUnitMappingConfig();
+            Assert.Equal("FlightLevel", config.UnitMappingConfigs[0].MapField);
             config.RefreshConfig();
             Assert.NotSame(apiNames, config.ServerApiNames);
             Assert.Equal("stand/save", config.ServerApiNames.FindSaveByKey("Stand").Value);

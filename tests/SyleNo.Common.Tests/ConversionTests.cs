@@ -10,6 +10,7 @@ using SyleNo.Common.Common.Converter;
 using SyleNo.Common.Common.Enums;
 using SyleNo.Common.Common.Helper;
 using SyleNo.Common.CustomFormatter;
+using SyleNo.Common.Model.NvaTree;
 using Xunit;
 
 namespace SyleNo.Common.Tests
@@ -111,6 +112,9 @@ namespace SyleNo.Common.Tests
             Stand stand = new Stand { Name = "A1", Number = 2, Next = new Stand { Name = "A2" } };
 
             Assert.Equal("A2", JsonHelper.ConvertToObjectAll<Stand>(JsonHelper.ConvertToStringAll(stand)).Next.Name);
+            Assert.Equal("A2", ((Stand)JsonHelper.ConvertToObjectAll<NvaTreeConfigs>(JsonHelper.ConvertToStringAll(new NvaTreeConfigs { NodeData = stand })).NodeData).Next.Name);
+            Assert.Throws<JsonSerializationException>(() => JsonHelper.ConvertToObjectAll<NvaTreeConfigs>("{\"NodeData\":{\"$type\":\"System.Text.StringBuilder, mscorlib\"}}"));
+            Assert.Throws<JsonSerializationException>(() => JsonHelper.ConvertToListAll<object>("[{\"$type\":\"System.Text.StringBuilder, mscorlib\"}]"));
             Assert.Equal(2, JsonHelper.ConvertToList<Stand>(JsonHelper.ConvertToString(new[] { stand }))[0].Number);
             Assert.Equal("A2", SerializeHelper.DeserializeWithBinary<Stand>(SerializeHelper.SerializeToBinary(stand)).Next.Name);
 

@@ -34,6 +34,7 @@ namespace SyleNo.Common.Tests
             Assert.Equal(3, FileHelper.GetLineCount(file));
             Assert.Equal("plan.txt", FileHelper.GetFileName(file));
             Assert.Equal(".txt", FileHelper.GetPostfixStr(file));
+            Assert.Equal("", FileHelper.GetPostfixStr("README"));
             Assert.Equal(".txt", FileHelper.GetExtension(file));
             Assert.Equal("text/plain", FileHelper.GetContentType(file));
             Assert.Contains("文件名称:plan.txt", FileHelper.GetFileAttibe(file));

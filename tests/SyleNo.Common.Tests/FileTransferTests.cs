@@ -110,7 +110,10 @@ namespace SyleNo.Common.Tests
             Assert.True(FileHelper.UpLoadFile(file, null, url + "upload", out string msg), msg);
             File.WriteAllText(Path.Combine(downloads, "kept.bin"), "local");
 
-            Assert.Equal("local", File.ReadAllText(DownloadToFolder("kept.bin")));
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.Equal("local", File.ReadAllText(DownloadToFolder("kept.bin")));
+            }
         }
 
         [Fact]

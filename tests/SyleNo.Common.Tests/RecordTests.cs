@@ -33,6 +33,15 @@ namespace SyleNo.Common.Tests
         }
 
         /// <summary>
+        /// 以名称为主键的记录
+        /// </summary>
+        [ApiName(DefaultApiName = "Stand", GetDataApiName = "StandGet", PrimaryKey = "Name")]
+        public class NamedStand : Stand
+        {
+            public override string Key => Name;
+        }
+
+        /// <summary>
         /// 导航树节点,如调用程序一样声明接口名称
         /// </summary>
         [ApiName(DefaultApiName = "Stand", GetDataApiName = "StandGet", GetListApiName = "StandList", PrimaryKey = "Name")]
@@ -202,6 +211,12 @@ namespace SyleNo.Common.Tests
             Assert.True(stands[4].DeleteData(stands[4]).ResultFlg);
             Assert.True(stands[5].DeleteList(new List<IBaseDal> { stands[5] }).ResultFlg);
 
+            NamedStand named = new NamedStand { Id = ServiceFixture.NewId(), Name = "名称" + ServiceFixture.NewId() };
+            Assert.True(named.SaveData(named).ResultFlg);
+            Assert.Equal(named.Id, ((Stand)named.GetData<NamedStand>(named.Name).ResultData).Id);
+            Assert.True(named.DeleteData(named).ResultFlg);
+            Assert.Null(Read(named.Id));
+
             foreach (Stand stand in stands)
             {
                 Assert.Null(Read(stand.Id));
@@ -227,8 +242,8 @@ namespace SyleNo.Common.Tests
         [Fact]
         public void ANavigationNodeReadsSavesAndDeletesThroughTheService()
         {
-            StandNode node = new StandNode { Name = ServiceFixture.NewId().ToString(), Text = "机位节点", Order = ServiceFixture.NewId(), FrmName = "FrmStand" };
-            StandNode second = new StandNode { Name = ServiceFixture.NewId().ToString(), Text = "第二个", Order = ServiceFixture.NewId() };
+            StandNode node = new StandNode { Name = "节点" + ServiceFixture.NewId(), Text = "机位节点", Order = ServiceFixture.NewId(), FrmName = "FrmStand" };
+            StandNode second = new StandNode { Name = "节点\"" + ServiceFixture.NewId(), Text = "第二个", Order = ServiceFixture.NewId() };
             IBaseDal dal = node;
 
             Assert.True(dal.Verify(out string msg));

@@ -166,7 +166,7 @@ namespace SyleNo.Common.Common.Helper
                             msg = "导出数据错误!";
                             return false;
                         }
-                        using (Stream saveFileStream = new FileStream(fileFullName, IsExistFile(fileFullName) ? FileMode.Append : FileMode.Create))
+                        using (Stream saveFileStream = new FileStream(fileFullName, FileMode.Create))
                         {
                             //用于读取服务器返回的文件流       
                             int size = 0;
@@ -220,6 +220,7 @@ namespace SyleNo.Common.Common.Helper
                 var fileFullName = Path.Combine(file, fileNme);
                 if (IsExistFile(fileFullName))
                 {
+                    response.Close();
                     if (callBack != null)
                         callBack(fileFullName);
                     return flag;
@@ -651,6 +652,8 @@ namespace SyleNo.Common.Common.Helper
         static public string GetPostfixStr(string filename)
         {
             int start = filename.LastIndexOf(".");
+            if (start < 0)
+                return string.Empty;
 
             int length = filename.Length;
 

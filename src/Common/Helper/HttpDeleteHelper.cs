@@ -206,10 +206,9 @@ namespace SyleNo.Common.Common.Helper
                             ResultMsg = "请求接口为空！"
                         };
                     }
-                    // Doubled braces in the interpolated string yield literal braces, so
-                    // PrimaryKey "Id" and Key "42" give the body {"Id":42}, with Key inserted
-                    // exactly as its text reads.
-                    string prikey = $"{{\"{apiAtt.PrimaryKey}\":{obj.Key}}}";
+                    // PrimaryKey "Id" and Key "42" give the body {"Id":42}; a key that is not a
+                    // whole number goes as a JSON string, so Key "A1" gives {"Id":"A1"}.
+                    string prikey = JsonHelper.ConvertKeyToString(apiAtt.PrimaryKey, obj.Key);
                     result.ResultFlg = Http.HttpResponse<IBaseDal>.Delete(url, prikey, out var msg);
                     result.ResultMsg = msg;
                 }

@@ -41,9 +41,9 @@ namespace SyleNo.Common.Common.Helper
                 }
 
 
-                // The key is placed unquoted after the attribute's PrimaryKey, so key 7 with
-                // PrimaryKey Id sends {"Id":7}. A string key must carry its own quotes.
-                return HttpResponse<T>.GetModel(httpUrlApi, "{\"" + n.PrimaryKey + "\":" + key + "}");
+                // Key 7 with PrimaryKey Id sends {"Id":7}; a key that is not a whole number goes
+                // as a JSON string, so key "A1" sends {"Id":"A1"}.
+                return HttpResponse<T>.GetModel(httpUrlApi, JsonHelper.ConvertKeyToString(n.PrimaryKey, key));
 
             }
 

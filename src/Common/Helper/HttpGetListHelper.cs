@@ -37,9 +37,9 @@ namespace SyleNo.Common.Common.Helper
                 //先进性key 转换
                 if (obj != null && !string.IsNullOrEmpty(n.PrimaryKey) && !string.IsNullOrEmpty(obj.Key))
                 {
-                    // Key is inserted as raw JSON, not quoted. PrimaryKey Id with Key 12 gives
-                    // {"Id":12}, so a text key must already carry its own quotes.
-                    jsonStr = "{\"" + n.PrimaryKey + "\":" + (string.IsNullOrEmpty(obj.Key) ? "" : obj.Key) + "}";
+                    // PrimaryKey Id with Key 12 gives {"Id":12}; a key that is not a whole number
+                    // goes as a JSON string, so Key "A1" gives {"Id":"A1"}.
+                    jsonStr = JsonHelper.ConvertKeyToString(n.PrimaryKey, obj.Key);
                 }
                 string httpUrlApi = ApiNameHelper.GetReadApiName(apiName);
                 if (string.IsNullOrEmpty(httpUrlApi))
