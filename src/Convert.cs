@@ -50,6 +50,12 @@ namespace SyleNo.Common
                 if (to == 2)
                     switch (r.Length)
                     {
+                        case 1:
+                            r = "0000000" + r;
+                            break;
+                        case 2:
+                            r = "000000" + r;
+                            break;
                         case 3:
                             r = "00000" + r;
                             break;
@@ -430,7 +436,7 @@ namespace SyleNo.Common
                     object val = data[item.Name];
                     if (val.GetType() == typeof(DBNull))
                         val = null;
-                    if (item.PropertyType.IsEnum)
+                    if (item.PropertyType.IsEnum && val != null)
                     {
                         object enumVal = Enum.Parse(item.PropertyType, val.ToString());
                         item.SetValue(obj, enumVal, null);
@@ -586,7 +592,7 @@ namespace SyleNo.Common
                         if (flg)
                             return val3;
                         else
-                            return System.Convert.ToDecimal(decimal.Parse(((double)val3).ToString("R"), System.Globalization.NumberStyles.Float));
+                            return System.Convert.ToDouble(decimal.Parse(((double)val3).ToString("R"), System.Globalization.NumberStyles.Float));
                     }
                     break;
                 case TypeCode.Decimal:
@@ -602,7 +608,7 @@ namespace SyleNo.Common
             }
             if (data is IConvertible)
             {
-                return System.Convert.ChangeType(data, t);
+                return System.Convert.ChangeType(data, Nullable.GetUnderlyingType(t) ?? t);
             }
             return data;
         }

@@ -25,6 +25,14 @@ namespace SyleNo.Common.Tests
             public BoolType Enabled { get; set; }
             public int? Gate { get; set; }
             public List<string> Tags { get; set; }
+            public string[] Codes { get; set; }
+            public Stand Next { get; set; }
+            public static Stand Shared;
+        }
+
+        public class StandView
+        {
+            public string Name { get; set; }
             public Stand Next { get; set; }
         }
 
@@ -50,6 +58,10 @@ namespace SyleNo.Common.Tests
             Assert.Equal("跑道", Convert.BytesToString(Convert.StringToBytes("跑道")));
             Assert.Equal(258, Convert.BytesToInt(new byte[] { 2, 1, 0, 0, 9 }));
             Assert.Equal(7, Convert.ConvertTo<int>("7"));
+            Assert.Equal(2.5, Convert.ConvertTo<double>("2.5"));
+            Assert.Equal(2.5, Convert.ConvertObject(2.5, typeof(double)));
+            Assert.Equal(7, Convert.ConvertTo<int?>("7"));
+            Assert.Equal("00000011", Convert.ToInt("3", 10, 2));
             Assert.Equal(BoolType.Yes, Convert.ConvertObject("Yes", typeof(BoolType)));
             Assert.Null(Convert.ConvertObject("", typeof(BoolType?)));
             Assert.Equal(0, Convert.ConvertObject(DBNull.Value, typeof(int)));
@@ -58,6 +70,8 @@ namespace SyleNo.Common.Tests
             Assert.Equal(new[] { 1, 0 }, new[] { "1", "x" }.ConvertToInt32());
             Assert.Equal(BoolType.Yes, "1".ToEnum<BoolType>());
             Assert.Equal("是", BoolType.Yes.GetDescription());
+            Assert.True(new NvaTreeConfigs().IsInstanceOfType(typeof(NvaTreeNodeBase)));
+            Assert.False(new NvaTreeNodeBase().IsInstanceOfType(typeof(NvaTreeConfigs)));
         }
 
         [Fact]
@@ -69,8 +83,10 @@ namespace SyleNo.Common.Tests
             table.Columns.Add("Enabled");
             table.Columns.Add("Gate", typeof(int));
             table.Rows.Add("A1", 3, "Yes", DBNull.Value);
+            table.Rows.Add("A2", 4, DBNull.Value, 5);
 
             Stand stand = Convert.D2E<Stand>(table.Rows[0]);
+            Assert.Equal(default(BoolType), Convert.D2E<Stand>(table.Rows[1]).Enabled);
 
             Assert.Equal("A1", stand.Name);
             Assert.Equal(3, stand.Number);
@@ -104,6 +120,27 @@ namespace SyleNo.Common.Tests
             kept.ObjSetNewObjExpectProperties(source, new List<string> { "Name", "Next", "Tags" });
             Assert.Equal("B", kept.Name);
             Assert.Equal(1, kept.Number);
+            Stand sharing = new Stand { Tags = source.Tags };
+            sharing.ObjSetNewObjExpectProperties(source, null);
+            Assert.Equal(new[] { "T" }, sharing.Tags);
+
+            StandView view = new StandView();
+            view.ObjSetNewObj(source);
+            Assert.Equal("A2", view.Next.Name);
+
+            Stand shared = new Stand();
+            Stand.Shared = shared;
+            Stand loop = new Stand { Name = "L1", Codes = new[] { "C" }, Tags = new List<string> { "T" } };
+            loop.Next = new Stand { Name = "L2", Next = loop };
+            foreach (Stand copy in new[] { loop.DeepCopyByReflection(), (Stand)loop.CloneObject(), loop.CloneObjectByType() })
+            {
+                Assert.Same(copy, copy.Next.Next);
+                Assert.Equal("L2", copy.Next.Name);
+                Assert.Equal(new[] { "C" }, copy.Codes);
+                Assert.NotSame(loop.Codes, copy.Codes);
+                Assert.Equal(new[] { "T" }, copy.Tags);
+            }
+            Assert.Same(shared, Stand.Shared);
         }
 
         [Fact]

@@ -29,6 +29,7 @@ namespace SyleNo.Common.Tests
             Assert.Equal("None", EnumHelper.GetDescription(OperateTableType.None));
             Assert.Equal(OperateTableType.None, EnumHelper.GetEnumByDescriptione<OperateTableType>("None"));
             Assert.Equal("未识别", EnumHelper.GetDescription((RotationType)9));
+            Assert.Equal("未识别", EnumHelper.GetDescription((RotationType)9, typeof(RotationType)));
             Assert.Throws<ArgumentException>(() => EnumHelper.GetEnumByDescriptione<RotationType>("向上"));
             Assert.DoesNotContain(0, EnumHelper.GetEnumValueDesDic(typeof(OperateTableType)).Keys);
             Assert.Equal("None", EnumHelper.EnumListDic<OperateTableType>()["None"]);

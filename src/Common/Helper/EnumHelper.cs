@@ -53,7 +53,11 @@ namespace SyleNo.Common.Common.Helper
         /// <returns></returns>
         public static string GetDescription(object value, Type type)
         {
-            DescriptionAttribute[] objs = (DescriptionAttribute[])type.GetField(value.ToString()).GetCustomAttributes(typeof(DescriptionAttribute), false);
+            DescriptionAttribute[] objs = (DescriptionAttribute[])type.GetField(value.ToString())?.GetCustomAttributes(typeof(DescriptionAttribute), false);
+            if (objs == null)
+            {
+                return "未识别";
+            }
             return objs.Length > 0 ? objs[0].Description : value.ToString();
         }
 

@@ -13,14 +13,14 @@ namespace System.Linq.Expressions
         public static Expression<Func<T, bool>> Or<T>(this Expression<Func<T, bool>> expression1, Expression<Func<T, bool>> expression2)
         {
             var invokedExpr = Expression.Invoke(expression2, expression1.Parameters.Cast<Expression>());
-            return Expression.Lambda<Func<T, bool>>(Expression.Or(expression1.Body, invokedExpr), expression1.Parameters);
+            return Expression.Lambda<Func<T, bool>>(Expression.OrElse(expression1.Body, invokedExpr), expression1.Parameters);
 
         }
 
         public static Expression<Func<T, bool>> And<T>(this Expression<Func<T, bool>> expression1, Expression<Func<T, bool>> expression2)
         {
             var invokedExpr = Expression.Invoke(expression2, expression1.Parameters.Cast<Expression>());
-            return Expression.Lambda<Func<T, bool>>(Expression.And(expression1.Body, invokedExpr), expression1.Parameters);
+            return Expression.Lambda<Func<T, bool>>(Expression.AndAlso(expression1.Body, invokedExpr), expression1.Parameters);
         }
 
     }
