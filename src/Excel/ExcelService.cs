@@ -229,48 +229,56 @@ namespace SyleNo.Common.Excel
                         }
                         else
                         {
-                            app.Visible = false;
-                            app.UserControl = true;
-                            Microsoft.Office.Interop.Excel.Application excel = app;
-                            Microsoft.Office.Interop.Excel.Workbook workBook = excel.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
-                            Microsoft.Office.Interop.Excel.Worksheet workSheet = (Microsoft.Office.Interop.Excel.Worksheet)workBook.Worksheets[1];
-                            //设置表头标题
-                            int hcol = 0;
-                            foreach (PropertyInfo info in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                            Microsoft.Office.Interop.Excel.Workbook workBook = null;
+                            Microsoft.Office.Interop.Excel.Worksheet workSheet = null;
+                            //出错时也要释放COM对象并退出Excel,不留下隐藏的Excel进程
+                            try
                             {
-                                var aField = info.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
-                                if (aField != null)
+                                app.Visible = false;
+                                app.UserControl = true;
+                                Microsoft.Office.Interop.Excel.Application excel = app;
+                                workBook = excel.Workbooks.Add(Microsoft.Office.Interop.Excel.XlWBATemplate.xlWBATWorksheet);
+                                workSheet = (Microsoft.Office.Interop.Excel.Worksheet)workBook.Worksheets[1];
+                                //设置表头标题
+                                int hcol = 0;
+                                foreach (PropertyInfo info in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
                                 {
-                                    string text = aField.Description;
-                                    hcol += 1;
-                                    excel.Cells[1, hcol] = text;
-                                }
-                            }
-
-
-                            //设置数据
-                            //判断数据集是否有数据行
-                            if (data != null && data.Rows.Count > 0)
-                            {
-                                //行数
-                                for (int i = 1; i <= data.Rows.Count; i++)
-                                {
-                                    int rowIndex = 2 + i;
-                                    int rowCurrent = i - 1;
-                                    //列数
-                                    for (int j = 1; j <= hcol; j++)
+                                    var aField = info.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>();
+                                    if (aField != null)
                                     {
-                                        //往sheet写数据
-                                        excel.Cells[rowIndex, j] = data.Rows[rowCurrent][j - 1].ToString();
+                                        string text = aField.Description;
+                                        hcol += 1;
+                                        excel.Cells[1, hcol] = text;
                                     }
                                 }
+
+
+                                //设置数据
+                                //判断数据集是否有数据行
+                                if (data != null && data.Rows.Count > 0)
+                                {
+                                    //行数
+                                    for (int i = 1; i <= data.Rows.Count; i++)
+                                    {
+                                        int rowIndex = 1 + i;
+                                        int rowCurrent = i - 1;
+                                        //列数
+                                        for (int j = 1; j <= hcol; j++)
+                                        {
+                                            //往sheet写数据
+                                            excel.Cells[rowIndex, j] = data.Rows[rowCurrent][j - 1].ToString();
+                                        }
+                                    }
+                                }
+                                workBook.SaveAs(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                             }
-                            workBook.SaveAs(file, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                            NAR(workSheet); 
-                            NAR(workBook);
-                            NAR(workSheet); 
-                            app.Quit();
-                            NAR(app);
+                            finally
+                            {
+                                NAR(workSheet);
+                                NAR(workBook);
+                                app.Quit();
+                                NAR(app);
+                            }
                         }
                     }
                 }
@@ -389,22 +397,23 @@ namespace SyleNo.Common.Excel
                 }
 
                 IWorkbook workbook;
-                FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
-                if (extension == ".xls")
+                using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    workbook = new HSSFWorkbook(fileStream);
-                }
-                else
-                {
-                    //Excel2007以上文档
-                    workbook = new XSSFWorkbook(fileStream);
+                    if (string.Equals(extension, ".xls", StringComparison.OrdinalIgnoreCase))
+                    {
+                        workbook = new HSSFWorkbook(fileStream);
+                    }
+                    else
+                    {
+                        //Excel2007以上文档
+                        workbook = new XSSFWorkbook(fileStream);
+                    }
                 }
 
                 for (int i = 0; i < workbook.NumberOfSheets; i++)
                 {
                     lt.Add(workbook.GetSheetAt(i));
                 }
-                fileStream.Dispose();
                 return lt;
 
             }
@@ -441,11 +450,9 @@ namespace SyleNo.Common.Excel
             for (int headIndex = 0; headIndex < colsCount; headIndex++)
             {
 
+                //表头为空的列也建立DataColumn(默认名Column1、Column2...),使表格列与Sheet列一一对应
                 ICell celles = headerRow.GetCell(headIndex);
-                if (celles != null)
-                {
-                    dt.Columns.Add($"{celles}");
-                }
+                dt.Columns.Add($"{celles}");
             }
 
 

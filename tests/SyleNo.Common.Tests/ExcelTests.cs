@@ -118,6 +118,32 @@ namespace SyleNo.Common.Tests
         }
 
         [Fact]
+        public void BlankOrMissingHeaderCellsKeepTheColumnsInPlace()
+        {
+            ISheet sheet = new XSSFWorkbook().CreateSheet();
+            IRow header = sheet.CreateRow(0);
+            header.CreateCell(0).SetCellValue("编号");
+            header.CreateCell(1).SetCellValue("");
+            header.CreateCell(3).SetCellValue("备注");
+            IRow data = sheet.CreateRow(1);
+            for (int c = 0; c < 4; c++)
+            {
+                data.CreateCell(c).SetCellValue("V" + c);
+            }
+
+            foreach (DataTable table in new[] { ExcelHelper.ConvertSheetToDataTable(sheet), service.Import(sheet) })
+            {
+                Assert.Equal(4, table.Columns.Count);
+                Assert.Equal("V3", table.Rows[0]["备注"]);
+                Assert.Equal("V1", table.Rows[0][1]);
+            }
+
+            ISheet noHeader = new XSSFWorkbook().CreateSheet();
+            noHeader.CreateRow(2).CreateCell(0).SetCellValue("V");
+            Assert.Null(ExcelHelper.ConvertSheetToDataTable(noHeader));
+        }
+
+        [Fact]
         public void DataTableRowsBecomeRecords()
         {
             DataTable table = new DataTable();

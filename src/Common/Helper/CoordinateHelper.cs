@@ -286,17 +286,17 @@ namespace SyleNo.Common.Common.Helper
                 double num8 = 1.0 + num5 * num5;
                 double num9 = -2.0 * num6 - num5 * num5 * (p1.X + p2.X);
                 double num10 = num6 * num6 + num5 * num5 * (p1.X + p2.X) * (p1.X + p2.X) / 4.0 - (num2 * num2 - ((num6 - p1.X) * (num6 - p1.X) + (num7 - p1.Y) * (num7 - p1.Y)));
-                result.X = (float)((-1.0 * num9 - Math.Sqrt(num9 * num9 - 4.0 * num8 * num10)) / (2.0 * num8));
-                coordinate.X = (float)((-1.0 * num9 + Math.Sqrt(num9 * num9 - 4.0 * num8 * num10)) / (2.0 * num8));
-                result.Y = (float)CoordinateHelper.Y_Coordinates(num6, num7, num5, result.X);
-                coordinate.Y = (float)CoordinateHelper.Y_Coordinates(num6, num7, num5, coordinate.X);
+                result.X = ((-1.0 * num9 - Math.Sqrt(num9 * num9 - 4.0 * num8 * num10)) / (2.0 * num8));
+                coordinate.X = ((-1.0 * num9 + Math.Sqrt(num9 * num9 - 4.0 * num8 * num10)) / (2.0 * num8));
+                result.Y = CoordinateHelper.Y_Coordinates(num6, num7, num5, result.X);
+                coordinate.Y = CoordinateHelper.Y_Coordinates(num6, num7, num5, coordinate.X);
             }
             else if (num4 == 0.0)
             {
-                result.X = (float)((p1.X + p2.X) / 2.0);
-                coordinate.X = (float)((p1.X + p2.X) / 2.0);
-                result.Y = (float)(p1.Y + Math.Sqrt(num2 * num2 - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
-                coordinate.Y = (float)(p2.Y - Math.Sqrt(num2 * num2 - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
+                result.X = ((p1.X + p2.X) / 2.0);
+                coordinate.X = ((p1.X + p2.X) / 2.0);
+                result.Y = (p1.Y + Math.Sqrt(num2 * num2 - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
+                coordinate.Y = (p2.Y - Math.Sqrt(num2 * num2 - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
             }
             else
             {
@@ -475,11 +475,11 @@ namespace SyleNo.Common.Common.Helper
         }
         public static int GetFloor(double value)
         {
-            return (int)((value * 10.0 + 0.5) / 10.0);
+            return (int)Math.Floor((value * 10.0 + 0.5) / 10.0);
         }
         public static int GetRound(double value)
         {
-            return (int)(value + 0.5);
+            return (int)Math.Floor(value + 0.5);
         }
         public static float GetRoundTwoPoint(double value)
         {

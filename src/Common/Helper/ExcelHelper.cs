@@ -37,9 +37,9 @@ namespace SyleNo.Common.Common.Helper
             {
                 rows.Add(sheet.GetRow(HeadRowSub));
             }
-            // With headRow set to 0 nothing is collected, so the method returns null instead of an
-            // empty table.
-            if (rows?.Count <= 0)
+            // With headRow set to 0 nothing is collected, and a sheet without row 0 has no first
+            // header row; either way the method returns null instead of an empty table.
+            if (rows?.Count <= 0 || rows[0] == null)
                 return null;
             // LastCellNum of the first header row sets the column count for the header pass and
             // for every data row, so cells to its right are ignored.
@@ -49,18 +49,18 @@ namespace SyleNo.Common.Common.Helper
                 string columnName = string.Empty; ;
                 // A column name joins that column's header cells from top to bottom, skipping a
                 // cell whose text equals the name built so far. Header rows "Date","Date" give
-                // "Date", while "Start","Date" give "StartDate".
+                // "Date", while "Start","Date" give "StartDate". A missing row or cell adds nothing.
                 rows?.ForEach(row =>
                 {
-                    var cell = row.GetCell(j);
-                    if (cell.ToString() != columnName)
+                    var cell = row?.GetCell(j);
+                    if (cell?.ToString() != columnName)
                     {
-                        columnName = $"{columnName}{cell.ToString()}";
+                        columnName = $"{columnName}{cell?.ToString()}";
                     }
                 });
-                // A column whose joined header text is empty gets no DataColumn.
-                if (!string.IsNullOrEmpty(columnName))
-                    data.Columns.Add(columnName);
+                // A column whose joined header text is empty still gets a DataColumn, which the
+                // table names Column1, Column2..., so table column j stays sheet column j.
+                data.Columns.Add(columnName);
             }
             //循环Excel表格的行，从标题行之后依次循环读取表格
             for (int i = headRow; i <= sheet.LastRowNum; i++)
@@ -144,25 +144,26 @@ namespace SyleNo.Common.Common.Helper
                 }
 
                 IWorkbook hssfworkbook;
-                FileStream file = new FileStream(strFileName, FileMode.Open, FileAccess.Read);
-                #region 2003
-                // Only an exact ".xls" extension uses the HSSF reader for the older binary format,
-                // and every other extension goes to XSSF.
-                if (strExtension == ".xls")
+                using (FileStream file = new FileStream(strFileName, FileMode.Open, FileAccess.Read))
                 {
-                    hssfworkbook = new HSSFWorkbook(file);
+                    #region 2003
+                    // Only an ".xls" extension, in any case, uses the HSSF reader for the older
+                    // binary format, and every other extension goes to XSSF.
+                    if (string.Equals(strExtension, ".xls", StringComparison.OrdinalIgnoreCase))
+                    {
+                        hssfworkbook = new HSSFWorkbook(file);
+                    }
+                    #endregion
+                    #region 2007
+                    else
+                    {
+                        hssfworkbook = new XSSFWorkbook(file);
+                    }
+                    #endregion  
                 }
-                #endregion
-                #region 2007
-                else
-                {
-                    hssfworkbook = new XSSFWorkbook(file);
-                }
-                #endregion  
-                // All sheets are collected in workbook order before the stream is disposed.
+                // All sheets are collected in workbook order after the stream is disposed.
                 for (int n = 0; n < hssfworkbook.NumberOfSheets; n++)
                     colSheet.Add(hssfworkbook.GetSheetAt(n));
-                file.Dispose();
                 return colSheet;
             }
             catch (Exception e)

@@ -5,6 +5,7 @@
  */
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using SyleNo.Common.Common.Enums;
 
 namespace SyleNo.Common.Common.Helper
@@ -31,7 +32,7 @@ namespace SyleNo.Common.Common.Helper
                 var arr = des.Split('|');
                 if (arr.Length == 2)
                 {
-                    var s = float.Parse(arr[1].ToString());
+                    var s = float.Parse(arr[1].ToString(), CultureInfo.InvariantCulture);
                     return value * s;
                 }
             }
@@ -54,7 +55,7 @@ namespace SyleNo.Common.Common.Helper
                 var arr = des.Split('|');
                 if (arr.Length == 2)
                 {
-                    var s = float.Parse(arr[1].ToString());
+                    var s = float.Parse(arr[1].ToString(), CultureInfo.InvariantCulture);
                     // Dividing reverses the other method: with a factor of 1000, 2500 metres
                     // become 2.5.
                     return value / s;
