@@ -164,7 +164,7 @@ namespace SyleNo.Common.Common
         /// <summary>
         ///小时分钟 小时需为0-24的数字；分钟需为0-59的数字
         /// </summary>
-        public const string regex_hour_minute = @"^$|^(([0-9]{0,2}?|):(60|[0-5]?[0-9]?))$";
+        public const string regex_hour_minute = @"^$|^(([01]?[0-9]|2[0-4])?:([0-5]?[0-9]?))$";
         #endregion
     }
 }

@@ -15,10 +15,10 @@ namespace FileEncoding
         /// <returns>文件的编码类型</returns>
         public static Encoding GetType(string FILE_NAME)
         {
-            FileStream fs = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read);
-            Encoding r = GetType(fs);
-            fs.Close();
-            return r;
+            using (FileStream fs = new FileStream(FILE_NAME, FileMode.Open, FileAccess.Read))
+            {
+                return GetType(fs);
+            }
         }
 
         /// <summary>
@@ -37,15 +37,15 @@ namespace FileEncoding
             int i;
             int.TryParse(fs.Length.ToString(), out i);
             byte[] ss = r.ReadBytes(i);
-            if (IsUTF8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            if (IsUTF8Bytes(ss) || (ss.Length >= 3 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
             {
                 reVal = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            else if (ss.Length >= 2 && ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 reVal = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss.Length >= 2 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 reVal = Encoding.Unicode;
             }
@@ -92,9 +92,10 @@ namespace FileEncoding
                     charByteCounter--;
                 }
             }
+            //最后一个字符的字节不完整,不是UTF8
             if (charByteCounter > 1)
             {
-                throw new System.Exception("非预期的byte格式");
+                return false;
             }
             return true;
         }

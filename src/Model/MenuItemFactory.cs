@@ -18,9 +18,8 @@ namespace SyleNo.Common.Model
             try
             {
                 unit = Assembly.GetEntryAssembly().GetTypes()
-                  .Where(item => item.GetInterfaces().Contains(typeof(IMenuItemEvent)))
+                  .Where(item => item.GetInterfaces().Contains(typeof(IMenuItemEvent)) && item.Name.Equals(name))
                   .Select(t => (IMenuItemEvent)Activator.CreateInstance(t))
-                  .Where(t => t.GetType().Name.Equals(name))
                   .First();
             }
             catch { }

@@ -70,11 +70,14 @@ namespace SyleNo.Common.Tests
             File.WriteAllText(utf8, "{\"名称\":\"跑道\"}", new UTF8Encoding(false));
             string utf16 = Path.Combine(dir, "utf16.json");
             File.WriteAllText(utf16, "A跑道", Encoding.Unicode);
+            string chinese16 = Path.Combine(dir, "chinese16.txt");
+            File.WriteAllText(chinese16, "跑道", Encoding.Unicode);
             string gb2312 = Path.Combine(dir, "gb2312.txt");
             File.WriteAllBytes(gb2312, Encoding.GetEncoding("GB2312").GetBytes("机场跑道"));
 
             Assert.Equal(Encoding.UTF8, EncodingType.GetType(utf8));
             Assert.Equal(Encoding.Unicode, EncodingType.GetType(utf16));
+            Assert.Equal(Encoding.Unicode, EncodingType.GetType(chinese16));
             Assert.Equal(Encoding.Default, EncodingType.GetType(gb2312));
 
             Assert.Equal("{\"名称\":\"跑道\"}", FileHelper.GetJsonFromFile(utf8));

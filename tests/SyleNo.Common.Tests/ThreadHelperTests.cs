@@ -61,7 +61,9 @@ namespace SyleNo.Common.Tests
             Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, background);
 
             object result = null;
-            ThreadHelper.InvokeCallback(() => (object)42, r => result = r);
+            ManualResetEvent returned = new ManualResetEvent(false);
+            ThreadHelper.InvokeCallback(() => (object)42, r => { result = r; returned.Set(); });
+            Assert.True(returned.WaitOne(5000));
             Assert.Equal(42, result);
 
             ManualResetEvent called = new ManualResetEvent(false);

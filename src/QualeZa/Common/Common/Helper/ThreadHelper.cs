@@ -129,10 +129,8 @@ namespace QualeZa.Common.Common.Helper
         public static void InvokeCallback(Func<object> method, Action<object> action)
         {
 
-            //异步回调
-            var result = method.BeginInvoke(null, null);
-            var invokeResult = method.EndInvoke(result);
-            action(invokeResult);
+            //异步回调:方法在后台完成后把结果交给action,调用方不等待
+            method.BeginInvoke(result => action(method.EndInvoke(result)), null);
         }
 
         /// <summary>
@@ -143,10 +141,8 @@ namespace QualeZa.Common.Common.Helper
         public static void InvokeCallback(Func<object, object> method, Action<object> action)
         {
 
-            //异步回调
-            var result = method.BeginInvoke(method.Target, null, method);
-            var invokeResult = method.EndInvoke(result);
-            action(invokeResult);
+            //异步回调:方法在后台完成后把结果交给action,调用方不等待
+            method.BeginInvoke(method.Target, result => action(method.EndInvoke(result)), method);
         }
 
     }
