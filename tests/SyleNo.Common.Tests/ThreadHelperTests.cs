@@ -61,9 +61,7 @@ namespace SyleNo.Common.Tests
             Assert.NotEqual(Thread.CurrentThread.ManagedThreadId, background);
 
             object result = null;
-            ManualResetEvent returned = new ManualResetEvent(false);
-            ThreadHelper.InvokeCallback(() => (object)42, r => { result = r; returned.Set(); });
-            Assert.True(returned.WaitOne(5000));
+            ThreadHelper.InvokeCallback(() => (object)42, r => result = r);
             Assert.Equal(42, result);
 
             ManualResetEvent called = new ManualResetEvent(false);

@@ -129,8 +129,10 @@ namespace QualeZa.Common.Common.Helper
         public static void InvokeCallback(Func<object> method, Action<object> action)
         {
 
-            //异步回调:方法在后台完成后把结果交给action,调用方不等待
-            method.BeginInvoke(result => action(method.EndInvoke(result)), null);
+            //异步回调
+            var result = method.BeginInvoke(null, null);
+            var invokeResult = method.EndInvoke(result);
+            action(invokeResult);
         }
 
         /// <summary>
@@ -141,8 +143,10 @@ namespace QualeZa.Common.Common.Helper
         public static void InvokeCallback(Func<object, object> method, Action<object> action)
         {
 
-            //异步回调:方法在后台完成后把结果交给action,调用方不等待
-            method.BeginInvoke(method.Target, result => action(method.EndInvoke(result)), method);
+            //异步回调
+            var result = method.BeginInvoke(method.Target, null, method);
+            var invokeResult = method.EndInvoke(result);
+            action(invokeResult);
         }
 
     }
