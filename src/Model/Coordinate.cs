@@ -97,7 +97,7 @@ namespace SyleNo.Common.Model
         /// <returns></returns>
         public bool Equals(Coordinate c)
         {
-            return CoordinateHelper.IsSame2DCoordinate(c, this, 0.00000001);
+            return CoordinateHelper.IsSame2DCoordinate(c, this, CoordinateHelper.ZeroD);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace SyleNo.Common.Model
         /// <returns></returns>
         public bool Equals3D(Coordinate c)
         {
-            return CoordinateHelper.IsSame3DCoordinate(c, this, 0.00000001);
+            return CoordinateHelper.IsSame3DCoordinate(c, this, CoordinateHelper.ZeroD);
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace SyleNo.Common.Model
         /// <returns></returns>
         public int Compare2DTo(Coordinate c)
         {
-            return CoordinateHelper.Compare2DCoordinate(c, this, 0.00000001);
+            return CoordinateHelper.Compare2DCoordinate(c, this, CoordinateHelper.ZeroD);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace SyleNo.Common.Model
         /// <returns></returns>
         public int Compare3DTo(Coordinate c)
         {
-            return CoordinateHelper.Compare3DCoordinate(c, this, 0.00000001);
+            return CoordinateHelper.Compare3DCoordinate(c, this, CoordinateHelper.ZeroD);
         }
 
         /// <summary>

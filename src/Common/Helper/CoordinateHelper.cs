@@ -44,7 +44,7 @@ namespace SyleNo.Common.Common.Helper
             }
             return result;
         }
-        public static int CompareDouble(double v1, double v2, double zero = 0.00000001d)
+        public static int CompareDouble(double v1, double v2, double zero = CoordinateHelper.ZeroD)
         {
             int result;
             if (Math.Abs(v1 - v2) < zero)
@@ -64,20 +64,20 @@ namespace SyleNo.Common.Common.Helper
             }
             return result;
         }
-        public static int Compare2DCoordinate(Coordinate c1, Coordinate c2, double zero = 0.00000001d)
+        public static int Compare2DCoordinate(Coordinate c1, Coordinate c2, double zero = CoordinateHelper.ZeroD)
         {
-            int num = CoordinateHelper.CompareDouble(c1.X, c2.X, zero);
-            int num2 = CoordinateHelper.CompareDouble(c1.Y, c2.Y, zero);
+            int compareX = CoordinateHelper.CompareDouble(c1.X, c2.X, zero);
+            int compareY = CoordinateHelper.CompareDouble(c1.Y, c2.Y, zero);
             int result;
-            if (num == 0 && num2 == 0)
+            if (compareX == 0 && compareY == 0)
             {
                 result = 0;
             }
             else
             {
-                if (num == 0)
+                if (compareX == 0)
                 {
-                    if (num2 > 0)
+                    if (compareY > 0)
                     {
                         result = 1;
                     }
@@ -88,7 +88,7 @@ namespace SyleNo.Common.Common.Helper
                 }
                 else
                 {
-                    if (num > 0)
+                    if (compareX > 0)
                     {
                         result = 1;
                     }
@@ -100,7 +100,7 @@ namespace SyleNo.Common.Common.Helper
             }
             return result;
         }
-        public static int Compare3DCoordinate(Coordinate c1, Coordinate c2, double zero = 0.00000001d)
+        public static int Compare3DCoordinate(Coordinate c1, Coordinate c2, double zero = CoordinateHelper.ZeroD)
         {
             int result = CoordinateHelper.CompareDouble(c1.X, c2.X, zero);
             if (result == 0)
@@ -115,16 +115,15 @@ namespace SyleNo.Common.Common.Helper
         }
         public static double Distance2D(Coordinate c1, Coordinate c2)
         {
-            return (double)Math.Sqrt((double)((c1.X - c2.X) * (c1.X - c2.X) + (c1.Y - c2.Y) * (c1.Y - c2.Y)));
+            return Math.Sqrt((c1.X - c2.X) * (c1.X - c2.X) + (c1.Y - c2.Y) * (c1.Y - c2.Y));
         }
         public static double Distance3D(Coordinate c1, Coordinate c2)
         {
-            return (double)Math.Sqrt((double)((c1.X - c2.X) * (c1.X - c2.X) + (c1.Y - c2.Y) * (c1.Y - c2.Y) + (c1.Z - c2.Z) * (c1.Z - c2.Z)));
+            return Math.Sqrt((c1.X - c2.X) * (c1.X - c2.X) + (c1.Y - c2.Y) * (c1.Y - c2.Y) + (c1.Z - c2.Z) * (c1.Z - c2.Z));
         }
         public static Coordinate CalNextCoordinateByAngle(Coordinate coordinate, double angle, double distance)
         {
-            Coordinate result = new Coordinate();
-            result = (coordinate.CloneObject() as Coordinate);
+            Coordinate result = coordinate.CloneObject() as Coordinate;
             while (angle < 0.0)
             {
                 angle += 360.0;
@@ -171,16 +170,15 @@ namespace SyleNo.Common.Common.Helper
             }
             else
             {
-                double num = angle * 3.1415926535897931 / 180.0;
-                result.X += (double)((double)distance * Math.Cos(num));
-                result.Y += (double)((double)distance * Math.Sin(num));
+                double radian = angle * Math.PI / 180.0;
+                result.X += distance * Math.Cos(radian);
+                result.Y += distance * Math.Sin(radian);
             }
             return result;
         }
         public static Coordinate CalNextCoordinateByAngleInNormal(Coordinate coordinate, double angle, double distance)
         {
-            Coordinate result = new Coordinate();
-            result = (coordinate.CloneObject() as Coordinate);
+            Coordinate result = coordinate.CloneObject() as Coordinate;
             while (angle < 0.0)
             {
                 angle += 360.0;
@@ -226,9 +224,9 @@ namespace SyleNo.Common.Common.Helper
             }
             else
             {
-                double num = angle * 3.1415926535897931 / 180.0;
-                result.X += (double)((double)distance * Math.Cos(num));
-                result.Y += (double)((double)distance * Math.Sin(num));
+                double radian = angle * Math.PI / 180.0;
+                result.X += distance * Math.Cos(radian);
+                result.Y += distance * Math.Sin(radian);
             }
             return result;
         }
@@ -239,17 +237,17 @@ namespace SyleNo.Common.Common.Helper
                 angle += 360.0;
             }
             angle %= 360.0;
-            double num = angle * 3.1415926535897931 / 180.0;
-            double num2 = (double)Math.Sqrt(Math.Pow((double)(cd1.X - cd2.X), 2.0) + Math.Pow((double)(cd1.Y - cd2.Y), 2.0));
-            return 0.5 * num2 / Math.Sin(0.5 * num);
+            double radian = angle * Math.PI / 180.0;
+            double chordLength = Math.Sqrt(Math.Pow(cd1.X - cd2.X, 2.0) + Math.Pow(cd1.Y - cd2.Y, 2.0));
+            return 0.5 * chordLength / Math.Sin(0.5 * radian);
         }
         public static double GetAngle(double x1, double y1, double x2, double y2)
         {
-            return CoordinateHelper.Slope(x1, y1, x2, y2) * 180.0 / 3.1415926535897931;
+            return CoordinateHelper.Slope(x1, y1, x2, y2) * 180.0 / Math.PI;
         }
         public static double GetAngle(Coordinate c1, Coordinate c2)
         {
-            return CoordinateHelper.Slope(c1, c2) * 180.0 / 3.1415926535897931;
+            return CoordinateHelper.Slope(c1, c2) * 180.0 / Math.PI;
         }
         public static double Slope(double x1, double y1, double x2, double y2)
         {
@@ -261,156 +259,137 @@ namespace SyleNo.Common.Common.Helper
         }
         public static double GetDistance(PointF p1, PointF p2)
         {
-            return CoordinateHelper.GetDistance((double)p1.X, (double)p1.Y, (double)p2.X, (double)p2.Y);
+            return CoordinateHelper.GetDistance(p1.X, p1.Y, p2.X, p2.Y);
         }
         public static double GetDistance(double x1, double y1, double x2, double y2)
         {
-            return (double)Math.Sqrt((double)((x1 - x2) * (x1 - x2) + (y1 - y2) * (y1 - y2)));
+            return Math.Sqrt((x1 - x2) * (x1 - x2) + (y1 - y2) * (y1 - y2));
         }
         public static Coordinate CircleCenter(Coordinate p1, Coordinate p2, double angle, SyleNo.Common.Common.Enums.RotationType rotationType)
         {
-            Coordinate result = new Coordinate();
-            Coordinate coordinate = new Coordinate();
-            double r = CoordinateHelper.TranleDegreesToRadians(angle);
-            double num = Math.Sqrt(Math.Pow(p1.X - p2.X, 2.0) + Math.Pow(p1.Y - p2.Y, 2.0));
-            double num2 = 0.5 * num / Math.Sin(0.5 * r);
-            double num3 = 0.0;
-            double num4 = 0.0;
-            num3 = (Math.Pow(p2.X, 2.0) - Math.Pow(p1.X, 2.0) + Math.Pow(p2.Y, 2.0) - Math.Pow(p1.Y, 2.0)) / (2.0 * (p2.X - p1.X));
-            num4 = (p2.Y - p1.Y) / (p2.X - p1.X);
+            Coordinate center1 = new Coordinate();
+            Coordinate center2 = new Coordinate();
+            double radian = CoordinateHelper.TranleDegreesToRadians(angle);
+            double chordLength = Math.Sqrt(Math.Pow(p1.X - p2.X, 2.0) + Math.Pow(p1.Y - p2.Y, 2.0));
+            double radius = 0.5 * chordLength / Math.Sin(0.5 * radian);
+            double bisectorX = (Math.Pow(p2.X, 2.0) - Math.Pow(p1.X, 2.0) + Math.Pow(p2.Y, 2.0) - Math.Pow(p1.Y, 2.0)) / (2.0 * (p2.X - p1.X));
+            double slope = (p2.Y - p1.Y) / (p2.X - p1.X);
             if (p2.X - p1.X == 0.0)
             {
-                double num5 = -1.0 / num4;
-                double num6 = (p1.X + p2.X) / 2.0;
-                double num7 = (p1.Y + p2.Y) / 2.0;
-                double num8 = 1.0 + num5 * num5;
-                double num9 = -2.0 * num6 - num5 * num5 * (p1.X + p2.X);
-                double num10 = num6 * num6 + num5 * num5 * (p1.X + p2.X) * (p1.X + p2.X) / 4.0 - (num2 * num2 - ((num6 - p1.X) * (num6 - p1.X) + (num7 - p1.Y) * (num7 - p1.Y)));
-                result.X = ((-1.0 * num9 - Math.Sqrt(num9 * num9 - 4.0 * num8 * num10)) / (2.0 * num8));
-                coordinate.X = ((-1.0 * num9 + Math.Sqrt(num9 * num9 - 4.0 * num8 * num10)) / (2.0 * num8));
-                result.Y = CoordinateHelper.Y_Coordinates(num6, num7, num5, result.X);
-                coordinate.Y = CoordinateHelper.Y_Coordinates(num6, num7, num5, coordinate.X);
+                double perpendicularSlope = -1.0 / slope;
+                double midX = (p1.X + p2.X) / 2.0;
+                double midY = (p1.Y + p2.Y) / 2.0;
+                double a = 1.0 + perpendicularSlope * perpendicularSlope;
+                double b = -2.0 * midX - perpendicularSlope * perpendicularSlope * (p1.X + p2.X);
+                double c = midX * midX + perpendicularSlope * perpendicularSlope * (p1.X + p2.X) * (p1.X + p2.X) / 4.0 - (radius * radius - ((midX - p1.X) * (midX - p1.X) + (midY - p1.Y) * (midY - p1.Y)));
+                center1.X = (-1.0 * b - Math.Sqrt(b * b - 4.0 * a * c)) / (2.0 * a);
+                center2.X = (-1.0 * b + Math.Sqrt(b * b - 4.0 * a * c)) / (2.0 * a);
+                center1.Y = CoordinateHelper.Y_Coordinates(midX, midY, perpendicularSlope, center1.X);
+                center2.Y = CoordinateHelper.Y_Coordinates(midX, midY, perpendicularSlope, center2.X);
             }
-            else if (num4 == 0.0)
+            else if (slope == 0.0)
             {
-                result.X = ((p1.X + p2.X) / 2.0);
-                coordinate.X = ((p1.X + p2.X) / 2.0);
-                result.Y = (p1.Y + Math.Sqrt(num2 * num2 - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
-                coordinate.Y = (p2.Y - Math.Sqrt(num2 * num2 - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
-            }
-            else
-            {
-                double a = 0.0;
-                double b = 0.0;
-                double c = 0.0;
-                a = 1.0 + Math.Pow(num4, 2.0);
-                b = 2.0 * (p1.X - num3) * num4 - 2.0 * p1.Y;
-                c = Math.Pow(p1.X - num3, 2.0) + Math.Pow(p1.Y, 2.0) - Math.Pow(num2, 2.0);
-                result.Y = (-b + Math.Sqrt(Math.Pow(b, 2.0) - 4.0 * a * c)) / (2.0 * a);
-                result.X = num3 - num4 * result.Y;
-                coordinate.Y = (-b - Math.Sqrt(Math.Pow(b, 2.0) - 4.0 * a * c)) / (2.0 * a);
-                coordinate.X = num3 - num4 * coordinate.Y;
-            }
-            Coordinate result2;
-            if (rotationType == SyleNo.Common.Common.Enums.RotationType.ClockWise)
-            {
-                result2 = coordinate;
+                center1.X = (p1.X + p2.X) / 2.0;
+                center2.X = (p1.X + p2.X) / 2.0;
+                center1.Y = p1.Y + Math.Sqrt(radius * radius - (p1.X - p2.X) * (p1.X - p2.X) / 4.0);
+                center2.Y = p2.Y - Math.Sqrt(radius * radius - (p1.X - p2.X) * (p1.X - p2.X) / 4.0);
             }
             else
             {
-                result2 = result;
-            }
-            return result2;
-        }
-        public static PointF Circle_Center(PointF p1, PointF p2, double angle, SyleNo.Common.Common.Enums.RotationType rotationType)
-        {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5;
-            double num6;
-            double num7;
-            PointF pointF = default(PointF);
-            PointF result = default(PointF);
-            double num8 = angle * 3.1415926535897931 / 180.0;
-            double num9 = (double)Math.Sqrt(Math.Pow((double)(p1.X - p2.X), 2.0) + Math.Pow((double)(p1.Y - p2.Y), 2.0));
-            double num10 = 0.5 * num9 / Math.Sin(0.5 * num8);
-            num = (double)((p2.Y - p1.Y) / (p2.X - p1.X));
-            if (num == 0.0)
-            {
-                pointF.X = (float)((p1.X + p2.X) / 2.0);
-                result.X = (float)((p1.X + p2.X) / 2.0);
-                pointF.Y = (float)((double)p1.Y + Math.Sqrt(num10 * num10 - (double)((p1.X - p2.X) * (p1.X - p2.X)) / 4.0));
-                result.Y = (float)((double)p2.Y - Math.Sqrt(num10 * num10 - (double)((p1.X - p2.X) * (p1.X - p2.X)) / 4.0));
-            }
-            else
-            {
-                num2 = -1.0 / num;
-                num3 = (p1.X + p2.X) / 2.0;
-                num4 = (p1.Y + p2.Y) / 2.0;
-                num5 = 1.0 + num2 * num2;
-                num6 = -2.0 * num3 - num2 * num2 * (p1.X + p2.X);
-                num7 = num3 * num3 + num2 * num2 * (double)(p1.X + p2.X) * (double)(p1.X + p2.X) / 4.0 - (num10 * num10 - ((num3 - (double)p1.X) * (num3 - (double)p1.X) + (num4 - (double)p1.Y) * (num4 - (double)p1.Y)));
-                pointF.X = (float)((-1.0 * num6 - Math.Sqrt(num6 * num6 - 4.0 * num5 * num7)) / (2.0 * num5));
-                result.X = (float)((-1.0 * num6 + Math.Sqrt(num6 * num6 - 4.0 * num5 * num7)) / (2.0 * num5));
-                pointF.Y = (float)CoordinateHelper.Y_Coordinates(num3, num4, num2, (double)pointF.X);
-                result.Y = (float)CoordinateHelper.Y_Coordinates(num3, num4, num2, (double)result.X);
-            }
-            PointF result2;
-            if (rotationType == SyleNo.Common.Common.Enums.RotationType.ClockWise)
-            {
-                result2 = result;
-            }
-            else
-            {
-                result2 = pointF;
-            }
-            return result2;
-        }
-        public static Coordinate Circle_Center(Coordinate p1, Coordinate p2, double angle, SyleNo.Common.Common.Enums.RotationType rotationType)
-        {
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 0.0;
-            double num5 = 1.0;
-            double num6 = 1.0;
-            double num7 = 1.0;
-            Coordinate coordinate = new Coordinate();
-            Coordinate coordinate2 = new Coordinate();
-            double num8 = angle * 3.1415926535897931 / 180.0;
-            double num9 = (double)Math.Sqrt(Math.Pow((double)(p1.X - p2.X), 2.0) + Math.Pow((double)(p1.Y - p2.Y), 2.0));
-            double num10 = 0.5 * num9 / Math.Sin(0.5 * num8);
-            num = (double)(p2.Y - p1.Y) / (double)(p2.X - p1.X);
-            if (num == 0.0)
-            {
-                coordinate.X = (float)(((double)p1.X + (double)p2.X) / 2.0);
-                coordinate2.X = (float)(((double)p1.X + (double)p2.X) / 2.0);
-                coordinate.Y = (float)((double)p1.Y + Math.Sqrt(num10 * num10 - (double)((p1.X - p2.X) * (p1.X - p2.X)) / 4.0));
-                coordinate2.Y = (float)((double)p2.Y - Math.Sqrt(num10 * num10 - (double)((p1.X - p2.X) * (p1.X - p2.X)) / 4.0));
-            }
-            else
-            {
-                num2 = -1.0 / num;
-                num3 = ((double)p1.X + (double)p2.X) / 2.0;
-                num4 = ((double)p1.Y + (double)p2.Y) / 2.0;
-                num5 = 1.0 + num2 * num2;
-                num6 = -2.0 * num3 - num2 * num2 * ((double)p1.X + (double)p2.X);
-                num7 = num3 * num3 + num2 * num2 * (double)(p1.X + p2.X) * (double)(p1.X + p2.X) / 4.0 - (num10 * num10 - ((num3 - (double)p1.X) * (num3 - (double)p1.X) + (num4 - (double)p1.Y) * (num4 - (double)p1.Y)));
-                coordinate.X = (float)((-1.0 * num6 - Math.Sqrt(num6 * num6 - 4.0 * num5 * num7)) / (2.0 * num5));
-                coordinate2.X = (float)((-1.0 * num6 + Math.Sqrt(num6 * num6 - 4.0 * num5 * num7)) / (2.0 * num5));
-                coordinate.Y = (float)CoordinateHelper.Y_Coordinates(num3, num4, num2, (double)coordinate.X);
-                coordinate2.Y = (float)CoordinateHelper.Y_Coordinates(num3, num4, num2, (double)coordinate2.X);
+                double a = 1.0 + Math.Pow(slope, 2.0);
+                double b = 2.0 * (p1.X - bisectorX) * slope - 2.0 * p1.Y;
+                double c = Math.Pow(p1.X - bisectorX, 2.0) + Math.Pow(p1.Y, 2.0) - Math.Pow(radius, 2.0);
+                center1.Y = (-b + Math.Sqrt(Math.Pow(b, 2.0) - 4.0 * a * c)) / (2.0 * a);
+                center1.X = bisectorX - slope * center1.Y;
+                center2.Y = (-b - Math.Sqrt(Math.Pow(b, 2.0) - 4.0 * a * c)) / (2.0 * a);
+                center2.X = bisectorX - slope * center2.Y;
             }
             Coordinate result;
             if (rotationType == SyleNo.Common.Common.Enums.RotationType.ClockWise)
             {
-                result = coordinate2;
+                result = center2;
             }
             else
             {
-                result = coordinate;
+                result = center1;
+            }
+            return result;
+        }
+        public static PointF Circle_Center(PointF p1, PointF p2, double angle, SyleNo.Common.Common.Enums.RotationType rotationType)
+        {
+            PointF center1 = default(PointF);
+            PointF center2 = default(PointF);
+            double radian = angle * Math.PI / 180.0;
+            double chordLength = Math.Sqrt(Math.Pow(p1.X - p2.X, 2.0) + Math.Pow(p1.Y - p2.Y, 2.0));
+            double radius = 0.5 * chordLength / Math.Sin(0.5 * radian);
+            double slope = (p2.Y - p1.Y) / (p2.X - p1.X);
+            if (slope == 0.0)
+            {
+                center1.X = (float)((p1.X + p2.X) / 2.0);
+                center2.X = (float)((p1.X + p2.X) / 2.0);
+                center1.Y = (float)(p1.Y + Math.Sqrt(radius * radius - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
+                center2.Y = (float)(p2.Y - Math.Sqrt(radius * radius - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
+            }
+            else
+            {
+                double perpendicularSlope = -1.0 / slope;
+                double midX = (p1.X + p2.X) / 2.0;
+                double midY = (p1.Y + p2.Y) / 2.0;
+                double a = 1.0 + perpendicularSlope * perpendicularSlope;
+                double b = -2.0 * midX - perpendicularSlope * perpendicularSlope * (p1.X + p2.X);
+                double c = midX * midX + perpendicularSlope * perpendicularSlope * (p1.X + p2.X) * (p1.X + p2.X) / 4.0 - (radius * radius - ((midX - p1.X) * (midX - p1.X) + (midY - p1.Y) * (midY - p1.Y)));
+                center1.X = (float)((-1.0 * b - Math.Sqrt(b * b - 4.0 * a * c)) / (2.0 * a));
+                center2.X = (float)((-1.0 * b + Math.Sqrt(b * b - 4.0 * a * c)) / (2.0 * a));
+                center1.Y = (float)CoordinateHelper.Y_Coordinates(midX, midY, perpendicularSlope, center1.X);
+                center2.Y = (float)CoordinateHelper.Y_Coordinates(midX, midY, perpendicularSlope, center2.X);
+            }
+            PointF result;
+            if (rotationType == SyleNo.Common.Common.Enums.RotationType.ClockWise)
+            {
+                result = center2;
+            }
+            else
+            {
+                result = center1;
+            }
+            return result;
+        }
+        public static Coordinate Circle_Center(Coordinate p1, Coordinate p2, double angle, SyleNo.Common.Common.Enums.RotationType rotationType)
+        {
+            Coordinate center1 = new Coordinate();
+            Coordinate center2 = new Coordinate();
+            double radian = angle * Math.PI / 180.0;
+            double chordLength = Math.Sqrt(Math.Pow(p1.X - p2.X, 2.0) + Math.Pow(p1.Y - p2.Y, 2.0));
+            double radius = 0.5 * chordLength / Math.Sin(0.5 * radian);
+            double slope = (p2.Y - p1.Y) / (p2.X - p1.X);
+            if (slope == 0.0)
+            {
+                center1.X = (float)((p1.X + p2.X) / 2.0);
+                center2.X = (float)((p1.X + p2.X) / 2.0);
+                center1.Y = (float)(p1.Y + Math.Sqrt(radius * radius - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
+                center2.Y = (float)(p2.Y - Math.Sqrt(radius * radius - (p1.X - p2.X) * (p1.X - p2.X) / 4.0));
+            }
+            else
+            {
+                double perpendicularSlope = -1.0 / slope;
+                double midX = (p1.X + p2.X) / 2.0;
+                double midY = (p1.Y + p2.Y) / 2.0;
+                double a = 1.0 + perpendicularSlope * perpendicularSlope;
+                double b = -2.0 * midX - perpendicularSlope * perpendicularSlope * (p1.X + p2.X);
+                double c = midX * midX + perpendicularSlope * perpendicularSlope * (p1.X + p2.X) * (p1.X + p2.X) / 4.0 - (radius * radius - ((midX - p1.X) * (midX - p1.X) + (midY - p1.Y) * (midY - p1.Y)));
+                center1.X = (float)((-1.0 * b - Math.Sqrt(b * b - 4.0 * a * c)) / (2.0 * a));
+                center2.X = (float)((-1.0 * b + Math.Sqrt(b * b - 4.0 * a * c)) / (2.0 * a));
+                center1.Y = (float)CoordinateHelper.Y_Coordinates(midX, midY, perpendicularSlope, center1.X);
+                center2.Y = (float)CoordinateHelper.Y_Coordinates(midX, midY, perpendicularSlope, center2.X);
+            }
+            Coordinate result;
+            if (rotationType == SyleNo.Common.Common.Enums.RotationType.ClockWise)
+            {
+                result = center2;
+            }
+            else
+            {
+                result = center1;
             }
             return result;
         }
@@ -420,8 +399,6 @@ namespace SyleNo.Common.Common.Helper
         }
         public static bool CalcArcPart(PointF center, PointF Begin, PointF End, double Radii, int ccw, int count, List<PointF> totalPoint)
         {
-            double num = 0.0;
-            double num2 = 0.0;
             bool result;
             if (count <= 1)
             {
@@ -429,46 +406,46 @@ namespace SyleNo.Common.Common.Helper
             }
             else
             {
-                double num3 = (double)(Begin.X - center.X);
-                double num4 = (double)(Begin.Y - center.Y);
-                double num5 = (double)(End.X - center.X);
-                double num6 = (double)(End.Y - center.Y);
-                double num7 = (double)Math.Sqrt(num3 * num3 + num4 * num4);
-                double num8 = (double)Math.Sqrt(num5 * num5 + num6 * num6);
-                num3 = num3 * Radii / num7;
-                num4 = num4 * Radii / num7;
-                num5 = num5 * Radii / num8;
-                num6 = num6 * Radii / num8;
-                double d = num3 * num6 - num4 * num5;
-                double x = num3 * num5 + num4 * num6;
-                double num9;
+                double beginX = Begin.X - center.X;
+                double beginY = Begin.Y - center.Y;
+                double endX = End.X - center.X;
+                double endY = End.Y - center.Y;
+                double beginLength = Math.Sqrt(beginX * beginX + beginY * beginY);
+                double endLength = Math.Sqrt(endX * endX + endY * endY);
+                beginX = beginX * Radii / beginLength;
+                beginY = beginY * Radii / beginLength;
+                endX = endX * Radii / endLength;
+                endY = endY * Radii / endLength;
+                double d = beginX * endY - beginY * endX;
+                double x = beginX * endX + beginY * endY;
+                double sweepAngle;
                 if (d == 0.0 && x == 0.0)
                 {
-                    num9 = 0.0;
+                    sweepAngle = 0.0;
                 }
                 else
                 {
-                    num9 = Math.Atan2(d, x);
-                    if (num9 < 0.0)
+                    sweepAngle = Math.Atan2(d, x);
+                    if (sweepAngle < 0.0)
                     {
-                        num9 += 6.2831853071795862;
+                        sweepAngle += 6.2831853071795862;
                     }
                     if (-1 == ccw)
                     {
-                        num9 = 6.2831853071795862 - num9;
+                        sweepAngle = 6.2831853071795862 - sweepAngle;
                     }
                 }
-                double num10 = num9 / (double)(count - 1);
-                totalPoint.Add(new PointF((float)Begin.X, (float)Begin.Y));
+                double stepAngle = sweepAngle / (count - 1);
+                totalPoint.Add(new PointF(Begin.X, Begin.Y));
                 for (int i = 1; i < count - 1; i++)
                 {
-                    num2 = num3 * Math.Cos((double)ccw * num10 * (double)i) - num4 * Math.Sin((double)ccw * num10 * (double)i);
-                    num = num3 * Math.Sin((double)ccw * num10 * (double)i) + num4 * Math.Cos((double)ccw * num10 * (double)i);
-                    num2 += (double)center.X;
-                    num += (double)center.Y;
-                    totalPoint.Add(new PointF((float)num2, (float)num));
+                    double pointX = beginX * Math.Cos(ccw * stepAngle * i) - beginY * Math.Sin(ccw * stepAngle * i);
+                    double pointY = beginX * Math.Sin(ccw * stepAngle * i) + beginY * Math.Cos(ccw * stepAngle * i);
+                    pointX += center.X;
+                    pointY += center.Y;
+                    totalPoint.Add(new PointF((float)pointX, (float)pointY));
                 }
-                totalPoint.Add(new PointF((float)End.X, (float)End.Y));
+                totalPoint.Add(new PointF(End.X, End.Y));
                 result = true;
             }
             return result;
@@ -483,7 +460,7 @@ namespace SyleNo.Common.Common.Helper
         }
         public static float GetRoundTwoPoint(double value)
         {
-            return (float)CoordinateHelper.GetRound(value * 100.0) / 100f;
+            return CoordinateHelper.GetRound(value * 100.0) / 100f;
         }
         public static double TransformAngelToMap(double angle)
         {
@@ -513,38 +490,38 @@ namespace SyleNo.Common.Common.Helper
         }
         public static double CalAngleTriSlope(Coordinate centerCd, Coordinate p1, Coordinate p2)
         {
-            double num = CoordinateHelper.Slope(centerCd, p1);
-            double num2 = CoordinateHelper.Slope(centerCd, p2);
-            return Math.Sin(num + num2) / (1.0 + Math.Cos(num + num2));
+            double slope1 = CoordinateHelper.Slope(centerCd, p1);
+            double slope2 = CoordinateHelper.Slope(centerCd, p2);
+            return Math.Sin(slope1 + slope2) / (1.0 + Math.Cos(slope1 + slope2));
         }
         public static double CalIntersectionAngle(Coordinate p0, Coordinate p1, Coordinate p2)
         {
-            double num = (double)p1.X - (double)p0.X;
-            double num2 = (double)p1.Y - (double)p0.Y;
-            double num3 = (double)p2.X - (double)p0.X;
-            double num4 = (double)p2.Y - (double)p0.Y;
-            double d = num * num3 + num2 * num4;
-            double num5 = Math.Sqrt(num * num + num2 * num2);
-            double num6 = Math.Sqrt(num3 * num3 + num4 * num4);
-            double num7 = Math.Acos(d / (num5 * num6)) * 180.0 / 3.1415926535897931;
-            while (num7 < 0.0)
+            double x1 = p1.X - p0.X;
+            double y1 = p1.Y - p0.Y;
+            double x2 = p2.X - p0.X;
+            double y2 = p2.Y - p0.Y;
+            double d = x1 * x2 + y1 * y2;
+            double length1 = Math.Sqrt(x1 * x1 + y1 * y1);
+            double length2 = Math.Sqrt(x2 * x2 + y2 * y2);
+            double angle = Math.Acos(d / (length1 * length2)) * 180.0 / Math.PI;
+            while (angle < 0.0)
             {
-                num7 += 360.0;
+                angle += 360.0;
             }
-            return num7 % 360.0;
+            return angle % 360.0;
         }
         public static double TranleKToDegrees(double k)
         {
-            return 180.0 * Math.Atan(k) / 3.1415926535897931;
+            return 180.0 * Math.Atan(k) / Math.PI;
         }
         public static double TranleRadiansToDegrees(double r)
         {
-            return r * 180.0 / 3.1415926535897931;
+            return r * 180.0 / Math.PI;
         }
 
         public static double TranleDegreesToRadians(double r)
         {
-            return r / 180.0 * 3.1415926535897931;
+            return r / 180.0 * Math.PI;
         }
         public static void CalTriPoints(Coordinate centerCd, Coordinate p1, Coordinate p2, double r, out Coordinate newCd1, out Coordinate newCd2)
         {
@@ -575,13 +552,13 @@ namespace SyleNo.Common.Common.Helper
             }
             return result;
         }
-        public static Coordinate RotatePoint(Coordinate centerCd, Coordinate preCd, double radius, SyleNo.Common.Common.Enums.RotationType rotationType)
+        public static Coordinate RotatePoint(Coordinate centerCd, Coordinate preCd, double radian, SyleNo.Common.Common.Enums.RotationType rotationType)
         {
             Coordinate p = new Coordinate(preCd.X - centerCd.X, preCd.Y - centerCd.Y);
-            double num = CoordinateHelper.GetDistance(p.X, p.Y, 0.0, 0.0);
-            double num2 = CoordinateHelper.RadPOX(p.X, p.Y) - (double)((rotationType == SyleNo.Common.Common.Enums.RotationType.ClockWise) ? 1 : -1) * radius;
-            Coordinate coordinate = new Coordinate(num * Math.Cos(num2), num * Math.Sin(num2));
-            return new Coordinate(coordinate.X + centerCd.X, coordinate.Y + centerCd.Y);
+            double distance = CoordinateHelper.GetDistance(p.X, p.Y, 0.0, 0.0);
+            double rotatedRadian = CoordinateHelper.RadPOX(p.X, p.Y) - ((rotationType == SyleNo.Common.Common.Enums.RotationType.ClockWise) ? 1 : -1) * radian;
+            Coordinate rotated = new Coordinate(distance * Math.Cos(rotatedRadian), distance * Math.Sin(rotatedRadian));
+            return new Coordinate(rotated.X + centerCd.X, rotated.Y + centerCd.Y);
         }
         private static double RadPOX(double x, double y)
         {
@@ -600,7 +577,7 @@ namespace SyleNo.Common.Common.Helper
                 {
                     if (y == 0.0 && x < 0.0)
                     {
-                        result = 3.1415926535897931;
+                        result = Math.PI;
                     }
                     else
                     {
@@ -624,13 +601,13 @@ namespace SyleNo.Common.Common.Helper
                                 {
                                     if (x < 0.0 && y > 0.0)
                                     {
-                                        result = 3.1415926535897931 - Math.Atan(y / -x);
+                                        result = Math.PI - Math.Atan(y / -x);
                                     }
                                     else
                                     {
                                         if (x < 0.0 && y < 0.0)
                                         {
-                                            result = 3.1415926535897931 + Math.Atan(-y / -x);
+                                            result = Math.PI + Math.Atan(-y / -x);
                                         }
                                         else
                                         {
@@ -656,9 +633,8 @@ namespace SyleNo.Common.Common.Helper
         {
             Coordinate result = new Coordinate();
             p1 = new Coordinate(p1.X - p0.X, p1.Y - p0.Y);
-            double num = 0.0;
-            double num2 = 0.0;
-            double num3 = Math.Sqrt((double)p1.X * (double)p1.X + (double)p1.Y * (double)p1.Y);
+            double pointAngle = 0.0;
+            double length = Math.Sqrt(p1.X * p1.X + p1.Y * p1.Y);
             Coordinate result2;
             if (p1.X == 0.0 && p1.Y == 0.0)
             {
@@ -668,40 +644,40 @@ namespace SyleNo.Common.Common.Helper
             {
                 if (p1.X >= 0.0 && p1.Y >= 0.0)
                 {
-                    num = Math.Asin((double)p1.Y / num3);
-                    num = 180.0 * num / 3.1415926535897931;
+                    pointAngle = Math.Asin(p1.Y / length);
+                    pointAngle = 180.0 * pointAngle / Math.PI;
                 }
                 else
                 {
                     if (p1.X < 0.0 && p1.Y >= 0.0)
                     {
-                        num = Math.Asin(Math.Abs(p1.X) / num3);
-                        num += 1.5707963267948966;
-                        num = 180.0 * num / 3.1415926535897931;
+                        pointAngle = Math.Asin(Math.Abs(p1.X) / length);
+                        pointAngle += 1.5707963267948966;
+                        pointAngle = 180.0 * pointAngle / Math.PI;
                     }
                     else
                     {
                         if (p1.X < 0.0 && p1.Y < 0.0)
                         {
-                            num = Math.Asin(Math.Abs(p1.Y) / num3);
-                            num += 3.1415926535897931;
-                            num = 180.0 * num / 3.1415926535897931;
+                            pointAngle = Math.Asin(Math.Abs(p1.Y) / length);
+                            pointAngle += Math.PI;
+                            pointAngle = 180.0 * pointAngle / Math.PI;
                         }
                         else
                         {
                             if (p1.X >= 0.0 && p1.Y < 0.0)
                             {
-                                num = Math.Asin((double)p1.X / num3);
-                                num += 4.71238898038469;
-                                num = 180.0 * num / 3.1415926535897931;
+                                pointAngle = Math.Asin(p1.X / length);
+                                pointAngle += 4.71238898038469;
+                                pointAngle = 180.0 * pointAngle / Math.PI;
                             }
                         }
                     }
                 }
-                num2 = num + angle;
-                num2 = 3.1415926535897931 * num2 / 180.0;
-                result.X = Math.Round(num3 * Math.Cos(num2));
-                result.Y = Math.Round(num3 * Math.Sin(num2));
+                double newAngle = pointAngle + angle;
+                newAngle = Math.PI * newAngle / 180.0;
+                result.X = Math.Round(length * Math.Cos(newAngle));
+                result.Y = Math.Round(length * Math.Sin(newAngle));
                 result.X += p0.X;
                 result.Y += p0.Y;
                 result2 = result;
