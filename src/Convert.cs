@@ -592,7 +592,7 @@ namespace SyleNo.Common
                         if (flg)
                             return val3;
                         else
-                            return System.Convert.ToDouble(decimal.Parse(((double)val3).ToString("R"), System.Globalization.NumberStyles.Float));
+                            return System.Convert.ToDouble(decimal.Parse(val3.ToString("R"), System.Globalization.NumberStyles.Float));
                     }
                     break;
                 case TypeCode.Decimal:

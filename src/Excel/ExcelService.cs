@@ -638,41 +638,41 @@ namespace SyleNo.Common.Excel
         /// <returns></returns>
         public ICellStyle Getcellstyle(XSSFWorkbook workbook, string head, Type type)
         {
-            ICellStyle cellStyle1 = workbook.CreateCellStyle();//表头单元格样式
-            IFont cellFont1 = workbook.CreateFont();//表头单元格字体
-            cellFont1.FontHeightInPoints = 9;//字体大小
+            ICellStyle cellStyle = workbook.CreateCellStyle();//表头单元格样式
+            IFont cellFont = workbook.CreateFont();//表头单元格字体
+            cellFont.FontHeightInPoints = 9;//字体大小
 
-            cellStyle1.Alignment = HorizontalAlignment.Left;                             //水平靠左
-            cellStyle1.VerticalAlignment = VerticalAlignment.Center;                    //垂直居中
-            cellStyle1.WrapText = true;                                                  //自动换行
-            cellStyle1.Indention = 0;
+            cellStyle.Alignment = HorizontalAlignment.Left;                             //水平靠左
+            cellStyle.VerticalAlignment = VerticalAlignment.Center;                    //垂直居中
+            cellStyle.WrapText = true;                                                  //自动换行
+            cellStyle.Indention = 0;
 
             IDataFormat format = workbook.CreateDataFormat();//设置格式
             switch (type.Name)
             {
                 case "Double":
-                    cellStyle1.DataFormat = format.GetFormat("0.00");
+                    cellStyle.DataFormat = format.GetFormat("0.00");
                     break;
                 case "Int":
                 case "Int32":
                 case "Int64":
-                    cellStyle1.DataFormat = format.GetFormat("0");
+                    cellStyle.DataFormat = format.GetFormat("0");
                     break;
                 case "DateTime":
-                    cellStyle1.DataFormat = format.GetFormat("yyyy/mm/dd hh:mm:ss");
+                    cellStyle.DataFormat = format.GetFormat("yyyy/mm/dd hh:mm:ss");
                     break;
             }
 
             if (head == "head")
             {
-                cellStyle1.SetFont(cellFont1);
-                cellStyle1.Alignment = HorizontalAlignment.Center;
+                cellStyle.SetFont(cellFont);
+                cellStyle.Alignment = HorizontalAlignment.Center;
             }
             else
             {
-                cellStyle1.SetFont(cellFont1);
+                cellStyle.SetFont(cellFont);
             }
-            return cellStyle1;
+            return cellStyle;
         }
         #endregion
 

@@ -54,14 +54,14 @@ namespace SyleNo.Common.Http
                     client.ReturnCode = httpResponse.ReturnCode;
                     switch (httpResponse.ReturnCode)
                     {
-                        case 1004:
+                        case (int)EnmReturnCode.Ecode1004:
                             client.ResultFlg = false;
                             break;
-                        case 1005:
+                        case (int)EnmReturnCode.Ecode1005:
                             client.ResultFlg = true;
                             client.ResultMsg = httpResponse.Message;
                             break;
-                        case 1000:
+                        case (int)EnmReturnCode.Ecode1000:
                             client.ResultFlg = true;
                             break;
                     }

@@ -535,10 +535,10 @@ namespace SyleNo.Common.Common.Helper
                 fs.Close();
                 fs.Dispose();
             }
-            StreamWriter f2 = new StreamWriter(Path, true, System.Text.Encoding.UTF8);
-            f2.WriteLine(Strings);
-            f2.Close();
-            f2.Dispose();
+            StreamWriter writer = new StreamWriter(Path, true, System.Text.Encoding.UTF8);
+            writer.WriteLine(Strings);
+            writer.Close();
+            writer.Dispose();
         }
 
         /// <summary>
@@ -555,10 +555,10 @@ namespace SyleNo.Common.Common.Helper
             }
             else
             {
-                StreamReader f2 = new StreamReader(Path, System.Text.Encoding.GetEncoding("gb2312"));
-                s = f2.ReadToEnd();
-                f2.Close();
-                f2.Dispose();
+                StreamReader reader = new StreamReader(Path, System.Text.Encoding.GetEncoding("gb2312"));
+                s = reader.ReadToEnd();
+                reader.Close();
+                reader.Dispose();
             }
             return s;
         }
