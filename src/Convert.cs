@@ -426,8 +426,7 @@ namespace SyleNo.Common
         /// <returns></returns>
         public static T D2E<T>(DataRow data)
         {
-            T obj = default(T);
-            obj = System.Activator.CreateInstance<T>();
+            T obj = System.Activator.CreateInstance<T>();
             PropertyInfo[] pi = obj.GetType().GetProperties();
             foreach (var item in pi)
             {
